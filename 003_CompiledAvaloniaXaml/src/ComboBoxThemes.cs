@@ -1,0 +1,510 @@
+namespace CompiledAvaloniaXaml
+{
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+    public partial class ComboBoxThemes
+    {
+        /// <summary>
+        /// Adds the library's default interface strings to the given dictionary. Unlike the theme
+        /// methods, these values are plain strings stored at once. Nothing is deferred, so no
+        /// function pointers are needed and the method is not unsafe.
+        /// </summary>
+        static private void PopulateInvariantResources(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+        // The string is this context's base URI, which relative resource references inside the
+        // entries resolve against. Each Populate method creates its own context, so entries from
+        // different methods never share one.
+        var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{InvariantResourcesSingleton.Singleton}, "avares://Material.Styles/InvariantResources.xaml");
+        // Both roots point at the caller's dictionary, so the entries land in it and not in a
+        // dictionary owned by the context.
+        __context.RootObject = rootResourceDictionary;
+        __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            // Pre-sizes for exactly the 21 Add calls below, so keep the number in step when
+            // strings are added or removed. A wrong number only changes how often the dictionary
+            // grows, not what it holds.
+            if (__resources0 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 21);
+            // Add throws if the key is already present, so populating the same dictionary twice
+            // fails here instead of overwriting. A null dictionary skips the pre-sizing check
+            // above and then fails on this first Add.
+            __resources0.Add("StringDatePickerNotSelectedText", "Not selected")
+            ;
+            __resources0.Add("StringClockHourHintText", "Hour")
+            ;
+            __resources0.Add("StringClockMinuteHintText", "Minute")
+            ;
+            __resources0.Add("StringClockSecondsHintText", "Second")
+            ;
+            __resources0.Add("StringClockAmButtonText", "AM")
+            ;
+            __resources0.Add("StringClockPmButtonText", "PM")
+            ;
+            __resources0.Add("StringTextFlyoutCutText", "Cut")
+            ;
+            __resources0.Add("StringTextFlyoutCopyText", "Copy")
+            ;
+            __resources0.Add("StringTextFlyoutPasteText", "Paste")
+            ;
+            __resources0.Add("StringTextFlyoutSelectAllText", "Select All")
+            ;
+            __resources0.Add("StringManagedFileChooserFileNameWatermark", "File name")
+            ;
+            __resources0.Add("StringManagedFileChooserShowHiddenFilesText", "Show hidden files")
+            ;
+            __resources0.Add("StringManagedFileChooserOkText", "OK")
+            ;
+            __resources0.Add("StringManagedFileChooserCancelText", "Cancel")
+            ;
+            __resources0.Add("StringManagedFileChooserNameColumn", "Name")
+            ;
+            __resources0.Add("StringManagedFileChooserDateModifiedColumn", "Date Modified")
+            ;
+            __resources0.Add("StringManagedFileChooserTypeColumn", "Type")
+            ;
+            __resources0.Add("StringManagedFileChooserSizeColumn", "Size")
+            ;
+            // {0} is a composite-format placeholder. Formatting with "notes.txt" gives "notes.txt
+            // already exists. Do you want to replace it?". Formatting this text with no argument
+            // throws.
+            __resources0.Add("StringManagedFileChooserOverwritePromptFileAlreadyExistsText", "{0} already exists. Do you want to replace it?")
+            ;
+            __resources0.Add("StringManagedFileChooserOverwritePromptConfirmText", "Yes")
+            ;
+            __resources0.Add("StringManagedFileChooserOverwritePromptCancelText", "No")
+            ;
+
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            // Called last, because once the scope is completed it accepts no further name
+            // registrations.
+            __context.AvaloniaNameScope.Complete();
+        }
+        /// <summary>
+        /// Returns a new dictionary on every call. Nothing is cached, so two calls give two
+        /// independent copies of the strings.
+        /// </summary>
+        internal static global::Avalonia.Controls.ResourceDictionary BuildInvariantResources(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateInvariantResources(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Marked unsafe because each entry's builder is passed as the address of a static method
+        /// (a delegate* function pointer) cast to nint, not as a delegate object. Registers the
+        /// Badge theme under the name MaterialBadge and as the Badge type's default.
+        /// </summary>
+        static unsafe public void PopulateBadge(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgeSingleton.Singleton}, "avares://Material.Styles/Controls/Badge.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            // Pushed before the AddDeferred calls so the factories created against this context
+            // see this dictionary as their enclosing parent.
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            // Only a factory is stored here. The closure runs on the first lookup of this key and
+            // reuses __context with its service provider, so an error inside the entry shows up at
+            // that lookup, not while this method runs.
+            __resources1.AddDeferred("MaterialBadge", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_1.Build_1), __context));
+// Avalonia looks up a type key to find a control's default theme, so this entry applies to every
+// Badge that sets no theme of its own. The string key above lets markup pick an entry by name.
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_1.Build_3), __context));;
+
+            // Popped only after the last AddDeferred call, since each factory is created against
+            // the parent stack as it stands at that moment. This also keeps the pushes and pops
+            // balanced.
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        /// <summary>
+        /// Each call creates a new dictionary and a new context. Deferred entries are therefore
+        /// built separately for each returned dictionary, on that dictionary's first lookup.
+        /// </summary>
+        public static global::Avalonia.Controls.ResourceDictionary BuildBadge(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateBadge(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the Badged theme under the name MaterialBadged and as the default for the
+        /// Badged type. Both are built on first use.
+        /// </summary>
+        static unsafe public void PopulateBadged(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgedSingleton.Singleton}, "avares://Material.Styles/Controls/Badged.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            // Two entries follow, one named and one type-keyed. Keep this count in step with the
+            // AddDeferred calls.
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialBadged", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_2.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_2.Build_3), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildBadged(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateBadged(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the Card theme by name and as the Card type's default. Neither is built until
+        /// it is first looked up.
+        /// </summary>
+        static unsafe public void PopulateCard(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CardSingleton.Singleton}, "avares://Material.Styles/Controls/Card.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialCard", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_3.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_3.Build_3), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildCard(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateCard(sp, resources);
+            return resources;
+        }
+        
+        static unsafe public void PopulateCircleClockPicker(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPicker.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            // A single entry, so there is no pre-sizing. With no string-keyed entry, this theme is
+            // reachable only through the CircleClockPicker type.
+            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_4.Build_1), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildCircleClockPicker(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateCircleClockPicker(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the clock picker cell theme by name and as the default for its type.
+        /// </summary>
+        static unsafe public void PopulateCircleClockPickerCell(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerCellSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPickerCell.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialCircleClockPickerCell", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_5.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_5.Build_3), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildCircleClockPickerCell(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateCircleClockPickerCell(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers three deferred entries: a radio button style used for the time format, the
+        /// named clock theme and the Clock type's default.
+        /// </summary>
+        static unsafe public void PopulateClock(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ClockSingleton.Singleton}, "avares://Material.Styles/Controls/Clock.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            // Three entries follow: two named and one keyed by the Clock type.
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
+            __resources1.AddDeferred("MaterialCircleClockTimeFormatRadioButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_1), __context));
+__resources1.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_2), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_4), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildClock(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateClock(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the ColorZone theme by name and as the ColorZone type's default.
+        /// </summary>
+        static unsafe public void PopulateColorZone(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ColorZoneSingleton.Singleton}, "avares://Material.Styles/Controls/ColorZone.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialColorZone", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_7.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_7.Build_3), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildColorZone(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateColorZone(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the ContentExpandControl theme by name and as the default for its type.
+        /// </summary>
+        static unsafe public void PopulateContentExpandControl(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ContentExpandControlSingleton.Singleton}, "avares://Material.Styles/Controls/ContentExpandControl.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialContentExpandControl", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_8.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_8.Build_3), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildContentExpandControl(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateContentExpandControl(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers the FloatingButton theme by name and as the FloatingButton type's default.
+        /// Both builders run lazily like the others.
+        /// </summary>
+        static unsafe public void PopulateFloatingButton(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{FloatingButtonSingleton.Singleton}, "avares://Material.Styles/Controls/FloatingButton.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __resources1.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_9.BuildFloatingButtonTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_9.Build_4), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildFloatingButton(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateFloatingButton(sp, resources);
+            return resources;
+        }
+        
+        static unsafe public void PopulateMaterialInternalIcon(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialInternalIconSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialInternalIcon.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            // Same shape as the clock picker: one type-keyed entry and no named one, so
+            // MaterialInternalIcon gets its default here and nothing can select it by name.
+            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_10.Build_1), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildMaterialInternalIcon(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateMaterialInternalIcon(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers three deferred entries. Unlike the other files, a second named entry,
+        /// MaterialUnderlineY, comes after the type-keyed one.
+        /// </summary>
+        static unsafe public void PopulateMaterialUnderline(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialUnderlineSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialUnderline.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            // Three entries follow: MaterialUnderline, the type-keyed default and
+            // MaterialUnderlineY.
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
+            __resources1.AddDeferred("MaterialUnderline", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_1), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderline), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_3), __context));
+__resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_4), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildMaterialUnderline(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateMaterialUnderline(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers five string-keyed entries and the NavigationDrawer type's default, all
+        /// deferred.
+        /// </summary>
+        static unsafe public void PopulateNavigationDrawer(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NavigationDrawerSingleton.Singleton}, "avares://Material.Styles/Controls/NavigationDrawer.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            // Six entries follow, five named and one type-keyed. Keep this count in step with the
+            // AddDeferred calls below.
+            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
+                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 6);
+            // None of these six entries is built here. Each value is created on the first lookup
+            // of its key, so a failure in one appears only when that key is first used.
+            __resources1.AddDeferred("EasingConstant", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_1), __context));
+__resources1.AddDeferred("LeftMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_2), __context));
+__resources1.AddDeferred("RightMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_3), __context));
+__resources1.AddDeferred("MarginCreator", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_4), __context));
+__resources1.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_5), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_7), __context));;
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildNavigationDrawer(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateNavigationDrawer(sp, resources);
+            return resources;
+        }
+        
+        /// <summary>
+        /// Registers a single named entry and no type default.
+        /// </summary>
+        static unsafe public void PopulateScroller(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
+        {
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ScrollerSingleton.Singleton}, "avares://Material.Styles/Controls/Scroller.axaml");
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
+            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            __context.PushParent(__resources0);
+            // This file has only a string key and no type key, so it gives no control type a
+            // default theme. The entry is found only by the name TabControlScroller.
+            __resources0.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_13.Build_1), __context));
+
+            __context.PopParent();
+            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+                global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
+            }
+            __context.AvaloniaNameScope.Complete();
+        }
+        public static global::Avalonia.Controls.ResourceDictionary BuildScroller(global::System.IServiceProvider sp)
+        {
+            var resources = new global::Avalonia.Controls.ResourceDictionary();
+            PopulateScroller(sp, resources);
+            return resources;
+        }
+    }
+}
