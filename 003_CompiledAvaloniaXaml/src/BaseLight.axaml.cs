@@ -12,6 +12,8 @@ using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 
+namespace CompiledAvaloniaXaml;
+
 public partial class ComboBoxThemes
 {
     private partial class CommandBarToggleButtonThemeBuilder

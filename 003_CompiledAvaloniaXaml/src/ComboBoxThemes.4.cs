@@ -136,9 +136,9 @@ namespace CompiledAvaloniaXaml
             resources.EnsureCapacity(resources.Count + 3);
             // The builder runs only when the key is first resolved, not here. It receives this
             // context, so it resolves with this file's settings.
-            resources.AddDeferred("OutlineButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonClassesThemeBuilders.BuildOutlineButtonTheme, context));
-            resources.AddDeferred("FlatButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonClassesThemeBuilders.BuildFlatButtonTheme, context));
-            resources.AddDeferred("IconButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonClassesThemeBuilders.BuildIconButtonTheme, context));
+            resources.AddDeferred("OutlineButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildVariantTheme, context));
+            resources.AddDeferred("FlatButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildHoverTheme, context));
+            resources.AddDeferred("IconButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildIconButtonTheme, context));
             context.PopParent();
             // Assigning Resources replaces any dictionary the caller's Styles already held. These
             // keys are not the ones the setters below look up; those use the "Material" prefix.
@@ -357,8 +357,8 @@ namespace CompiledAvaloniaXaml
             context.PushParent(resources);
             // Reserves room for exactly the two AddDeferred calls that follow.
             resources.EnsureCapacity(resources.Count + 2);
-            resources.AddDeferred("LinearProgressBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarClassesThemeBuilders.BuildLinearProgressBarTheme, context));
-            resources.AddDeferred("CircularProgressBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarClassesThemeBuilders.BuildCircularProgressBarTheme, context));
+            resources.AddDeferred("LinearProgressBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarThemeFactory.BuildProgressBarTheme, context));
+            resources.AddDeferred("CircularProgressBar", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarThemeFactory.BuildCircularProgressBarTheme, context));
             context.PopParent();
             // Replaces any resources already on the given Styles, as in PopulateButtonClasses.
             styles.Resources = resources;

@@ -74,7 +74,7 @@ namespace CompiledAvaloniaXaml
             __resources0.Add("StringManagedFileChooserOverwritePromptCancelText", "No")
             ;
 
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             // Called last, because once the scope is completed it accepts no further name
@@ -122,7 +122,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global:
             // the parent stack as it stands at that moment. This also keeps the pushes and pops
             // balanced.
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -159,7 +159,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global:
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_2.Build_3), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -190,7 +190,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_3.Build_3), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -215,7 +215,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
             __resources0.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_4.Build_1), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -245,7 +245,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_5.Build_3), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -278,7 +278,7 @@ __resources1.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.Xam
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_4), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -308,7 +308,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global:
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_7.Build_3), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -338,7 +338,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), glo
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_8.Build_3), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -365,11 +365,11 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandCo
             global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_9.BuildFloatingButtonTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_9.Build_4), __context));;
+            __resources1.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildFloatingButtonTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.Build_4), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -394,7 +394,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton)
             __resources0.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_10.Build_1), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -428,7 +428,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderli
 __resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_4), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -467,7 +467,7 @@ __resources1.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xam
 __resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_7), __context));;
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -495,7 +495,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawe
             __resources0.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_13.Build_1), __context));
 
             __context.PopParent();
-            if (__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();

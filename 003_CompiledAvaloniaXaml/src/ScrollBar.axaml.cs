@@ -18,7 +18,6 @@ using Avalonia.Threading;
 
 namespace CompiledAvaloniaXaml
 {
-    [EditorBrowsable(EditorBrowsableState.Never)]
     public partial class ComboBoxThemes
     {
         private partial class ScrollBarTemplateFactory

@@ -148,8 +148,8 @@ namespace CompiledAvaloniaXaml
                 // The title bar, title text and button panel all bind visibility to HasTitleBar,
                 // so they hide together. The frame border stays visible.
                 BindTemplate(titleBar, Visual.IsVisibleProperty, WindowDrawnDecorations.HasTitleBarProperty);
-                // DragSurface marks this panel as the area that moves the window when dragged.
-                titleBar.SetValue(WindowDecorationProperties.ElementRoleProperty, WindowDecorationsElementRole.DragSurface, BindingPriority.Template);
+                // The TitleBar role marks this panel as the area that moves the window when dragged.
+                titleBar.SetValue(WindowDecorationProperties.ElementRoleProperty, WindowDecorationsElementRole.TitleBar, BindingPriority.Template);
 
                 // Overlay: title text and caption buttons
                 Panel overlayWrapper = Register(new Panel(), "PART_OverlayWrapper");
@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml
                 BindTemplate(fullscreenPopover, Layoutable.HeightProperty, WindowDrawnDecorations.DefaultTitleBarHeightProperty);
                 fullscreenPopover.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Top, BindingPriority.Template);
                 BindResource(fullscreenPopover, Panel.BackgroundProperty, "MaterialPaperBrush");
-                fullscreenPopover.SetValue(WindowDecorationProperties.ElementRoleProperty, WindowDecorationsElementRole.DragSurface, BindingPriority.Template);
+                fullscreenPopover.SetValue(WindowDecorationProperties.ElementRoleProperty, WindowDecorationsElementRole.TitleBar, BindingPriority.Template);
                 fullscreenPopover.Children.Add(CreateTitleText());
 
                 StackPanel popoverPanel = CreateButtonPanel();
