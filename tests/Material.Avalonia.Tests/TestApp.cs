@@ -1,5 +1,7 @@
+using System;
 using Avalonia;
 using Avalonia.Headless;
+using Avalonia.Styling;
 using Avalonia.Themes.Simple;
 
 [assembly: AvaloniaTestApplication(typeof(Material.Avalonia.Tests.TestApp))]
@@ -14,4 +16,18 @@ public class TestApp : Application
 
     public static AppBuilder BuildAvaloniaApp() =>
         AppBuilder.Configure<TestApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
+}
+
+/// <summary>Puts a style set into the application's styles for the length of a test.</summary>
+public sealed class AppStyles : IDisposable
+{
+    private readonly IStyle _styles;
+
+    public AppStyles(IStyle styles)
+    {
+        _styles = styles;
+        Application.Current!.Styles.Add(styles);
+    }
+
+    public void Dispose() => Application.Current!.Styles.Remove(_styles);
 }
