@@ -83,6 +83,10 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "Headline2TextBlock", &TypeScaleBuilders.BuildHeadline2, context);
             AddDeferred(resources, "Headline1TextBlock", &TypeScaleBuilders.BuildHeadline1, context);
             AddDeferred(resources, "LinkTextBlock", &TypeScaleBuilders.BuildLink, context);
+            AddDeferred(resources, "MaterialButtonBase", &ButtonThemeBuilders.BuildButtonBaseTheme, context);
+            AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildHoverTheme, context);
+            AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildVariantTheme, context);
+            AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.Build_1, context);
             resources.MergedDictionaries.Add(BuildInvariantResources(context));
             resources.MergedDictionaries.Add(BuildBadge(context));
             resources.MergedDictionaries.Add(BuildBadged(context));
@@ -104,6 +108,7 @@ namespace CompiledAvaloniaXaml
             styles.Resources = resources;
 
             styles.Add(CreateStyles(context));
+            styles.Add(CreateButtonClasses(context));
 
             context.PopParent();
             context.AvaloniaNameScope.Complete();

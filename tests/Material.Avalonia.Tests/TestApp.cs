@@ -1,10 +1,17 @@
 using System;
+using System.Linq;
 using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Headless;
+using Avalonia.Media;
 using Avalonia.Styling;
 using Avalonia.Themes.Simple;
+using Avalonia.Threading;
+using Avalonia.VisualTree;
+using Xunit;
 
 [assembly: AvaloniaTestApplication(typeof(Material.Avalonia.Tests.TestApp))]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Material.Avalonia.Tests;
 
@@ -30,4 +37,30 @@ public sealed class AppStyles : IDisposable
     }
 
     public void Dispose() => Application.Current!.Styles.Remove(_styles);
+}
+
+public static class TestWindows
+{
+    /// <summary>Shows content in a new window and lets its layout and animations settle.</summary>
+    public static Window Show(Control content)
+    {
+        var window = new Window { Width = 400, Height = 300, Content = content };
+        window.Show();
+        Settle();
+        return window;
+    }
+
+    public static void Settle()
+    {
+        AvaloniaHeadlessPlatform.ForceRenderTimerTick(60);
+        Dispatcher.UIThread.RunJobs();
+        AvaloniaHeadlessPlatform.ForceRenderTimerTick();
+    }
+
+    public static T Part<T>(this Visual owner, string name) where T : Visual =>
+        owner.GetVisualDescendants().OfType<T>().Single(part => part.Name == name);
+
+    public static Color BrushColor(this object? brush) => Assert.IsAssignableFrom<ISolidColorBrush>(brush).Color;
+
+    public static Color ResourceColor(string key) => Application.Current!.FindResource(key).BrushColor();
 }

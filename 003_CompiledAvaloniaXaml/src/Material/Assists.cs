@@ -1,4 +1,5 @@
 using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Media;
 
 namespace Material.Styles.Assists
@@ -11,6 +12,9 @@ namespace Material.Styles.Assists
         Depth2,
     }
 
+    /// <summary>
+    /// Gives a Border that carries a depth the shadow of that depth, darker while Darken is set.
+    /// </summary>
     public static class ShadowAssist
     {
         public static readonly AttachedProperty<ShadowDepth> ShadowDepthProperty =
@@ -19,7 +23,29 @@ namespace Material.Styles.Assists
         public static readonly AttachedProperty<bool> DarkenProperty =
             AvaloniaProperty.RegisterAttached<AvaloniaObject, bool>("Darken", typeof(ShadowAssist));
 
+        static ShadowAssist()
+        {
+            ShadowDepthProperty.Changed.AddClassHandler<Border>((border, _) => UpdateShadow(border));
+            DarkenProperty.Changed.AddClassHandler<Border>((border, _) => UpdateShadow(border));
+        }
+
         public static void SetShadowDepth(AvaloniaObject element, ShadowDepth value) => element.SetValue(ShadowDepthProperty, value);
+
+        public static ShadowDepth GetShadowDepth(AvaloniaObject element) => element.GetValue(ShadowDepthProperty);
+
+        public static bool GetDarken(AvaloniaObject element) => element.GetValue(DarkenProperty);
+
+        private static void UpdateShadow(Border border)
+        {
+            // Offset and blur grow with the depth; darkening doubles the shadow's opacity.
+            var alpha = GetDarken(border) ? "70" : "38";
+            border.BoxShadow = GetShadowDepth(border) switch
+            {
+                ShadowDepth.Depth1 => BoxShadows.Parse($"0 1 3 0 #{alpha}000000"),
+                ShadowDepth.Depth2 => BoxShadows.Parse($"0 3 6 0 #{alpha}000000"),
+                _ => default,
+            };
+        }
     }
 
     public static class ButtonAssist
