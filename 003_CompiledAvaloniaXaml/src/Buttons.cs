@@ -28,7 +28,7 @@ namespace CompiledAvaloniaXaml
             public static unsafe object BuildButtonBaseTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
-                var theme = new ControlTheme { TargetType = typeof(Button) };
+                var theme = TemplatedTheme(context, typeof(Button), &BuildButtonBaseTemplate);
                 context.PushParent(theme);
                 theme.Add(ResourceSetter(context, TemplatedControl.BackgroundProperty, "MaterialPrimaryMidBrush"));
                 theme.Add(ResourceSetter(context, TemplatedControl.BorderBrushProperty, "MaterialPrimaryMidBrush"));
@@ -43,7 +43,6 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter { Property = TemplatedControl.FontWeightProperty, Value = FontWeight.Medium });
                 theme.Add(new Setter { Property = InputElement.CursorProperty, Value = new Cursor(StandardCursorType.Hand) });
                 theme.Add(new Setter { Property = ShadowAssist.ShadowDepthProperty, Value = ShadowDepth.Depth1 });
-                theme.Add(new Setter { Property = TemplatedControl.TemplateProperty, Value = DeferredTemplate(context, &BuildButtonBaseTemplate) });
 
                 // The hover layer and the pressed feedback rest invisible; pointer-over and press
                 // raise them over the surface.
@@ -64,13 +63,8 @@ namespace CompiledAvaloniaXaml
             public static object BuildButtonBaseTemplate(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
-                var root = NewPart<Border>(context, "PART_ButtonRootBorder");
+                var root = SurfacePart(context, "PART_ButtonRootBorder");
                 context.IntermediateRoot = root;
-                TemplateBound(root, Border.BackgroundProperty, TemplatedControl.BackgroundProperty);
-                TemplateBound(root, Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty);
-                TemplateBound(root, Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty);
-                TemplateBound(root, Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
-                TemplateBound(root, ShadowAssist.ShadowDepthProperty, ShadowAssist.ShadowDepthProperty);
 
                 var hover = NewPart<Border>(context, "PART_HoverIndicator");
                 TemplateBound(hover, Border.BackgroundProperty, ButtonAssist.HoverColorProperty);
@@ -81,18 +75,6 @@ namespace CompiledAvaloniaXaml
 
                 root.Child = new Panel { Children = { hover, feedback, ContentPart(context) } };
                 return root;
-            }
-
-            /// <summary>The ContentPresenter a button's template shows its content in.</summary>
-            public static ContentPresenter ContentPart(XamlIlContext.Context<ResourceDictionary> context)
-            {
-                var presenter = NewPart<ContentPresenter>(context, "PART_ContentPresenter");
-                TemplateBound(presenter, ContentPresenter.ContentProperty, ContentControl.ContentProperty);
-                TemplateBound(presenter, ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty);
-                TemplateBound(presenter, ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
-                TemplateBound(presenter, ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty);
-                TemplateBound(presenter, ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty);
-                return presenter;
             }
 
             /// <summary>
@@ -156,15 +138,13 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(root);
                 TemplateBound(root, Border.BackgroundProperty, TemplatedControl.BackgroundProperty);
                 TemplateBound(root, ShadowAssist.ShadowDepthProperty, ShadowAssist.ShadowDepthProperty);
-                context.ProvideTargetProperty = Border.CornerRadiusProperty;
-                var corner = new StaticResourceExtension("FloatingButtonRoundCorner").ProvideValue(context);
-                context.ProvideTargetProperty = null;
+                var corner = StaticResource(context, "FloatingButtonRoundCorner", Border.CornerRadiusProperty);
                 root.SetValue(Border.CornerRadiusProperty, corner);
 
                 var hover = NewPart<Border>(context, "PART_HoverIndicator");
                 hover.SetValue(Border.CornerRadiusProperty, corner);
                 TemplateBound(hover, Border.BackgroundProperty, ButtonAssist.HoverColorProperty);
-                root.Child = new Panel { Children = { hover, ButtonThemeBuilders.ContentPart(context) } };
+                root.Child = new Panel { Children = { hover, ContentPart(context) } };
                 context.PopParent();
                 return root;
             }
@@ -221,7 +201,7 @@ namespace CompiledAvaloniaXaml
             public static unsafe object Build_1(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
-                var theme = new ControlTheme { TargetType = typeof(RadioButton) };
+                var theme = TemplatedTheme(context, typeof(RadioButton), &BuildTemplate);
                 context.PushParent(theme);
                 theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = Brushes.Transparent });
                 theme.Add(ResourceSetter(context, TemplatedControl.ForegroundProperty, "MaterialBodyBrush"));
@@ -229,7 +209,6 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = new Thickness(8, 0, 0, 0) });
                 theme.Add(new Setter { Property = ContentControl.VerticalContentAlignmentProperty, Value = VerticalAlignment.Center });
                 theme.Add(new Setter { Property = InputElement.CursorProperty, Value = new Cursor(StandardCursorType.Hand) });
-                theme.Add(new Setter { Property = TemplatedControl.TemplateProperty, Value = DeferredTemplate(context, &BuildTemplate) });
 
                 var self = Selectors.Nesting(null);
                 theme.Add(PartStyle(self, typeof(Ellipse), "PART_Dot", new Setter { Property = Visual.IsVisibleProperty, Value = false }));
@@ -260,7 +239,7 @@ namespace CompiledAvaloniaXaml
                 TemplateBound(dot, Shape.FillProperty, TemplatedControl.BorderBrushProperty);
                 var mark = new Panel { VerticalAlignment = VerticalAlignment.Center, Children = { ring, dot } };
 
-                var content = ButtonThemeBuilders.ContentPart(context);
+                var content = ContentPart(context);
                 Grid.SetColumn(content, 1);
                 root.Children.Add(mark);
                 root.Children.Add(content);

@@ -1,11 +1,14 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
 using Avalonia.Data;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Styling;
+using Material.Styles.Assists;
 
 namespace CompiledAvaloniaXaml
 {
@@ -44,12 +47,63 @@ namespace CompiledAvaloniaXaml
         private static unsafe ControlTemplate DeferredTemplate(XamlIlContext.Context<ResourceDictionary> context, delegate*<IServiceProvider, object> builder) =>
             new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)builder, context) };
 
+        /// <summary>A theme for targetType with the template that builder builds.</summary>
+        private static unsafe ControlTheme TemplatedTheme(XamlIlContext.Context<ResourceDictionary> context, Type targetType, delegate*<IServiceProvider, object> builder)
+        {
+            var theme = new ControlTheme { TargetType = targetType };
+            context.PushParent(theme);
+            theme.Add(new Setter { Property = TemplatedControl.TemplateProperty, Value = DeferredTemplate(context, builder) });
+            context.PopParent();
+            return theme;
+        }
+
         /// <summary>A named template part, registered in the template's name scope.</summary>
         private static T NewPart<T>(XamlIlContext.Context<ResourceDictionary> context, string name) where T : StyledElement, new()
         {
             var part = new T { Name = name };
             context.AvaloniaNameScope.Register(name, part);
             return part;
+        }
+
+        /// <summary>A Border showing the control's surface: its brushes, corners and depth.</summary>
+        private static Border SurfacePart(XamlIlContext.Context<ResourceDictionary> context, string name)
+        {
+            var border = NewPart<Border>(context, name);
+            TemplateBound(border, Border.BackgroundProperty, TemplatedControl.BackgroundProperty);
+            TemplateBound(border, Border.BorderBrushProperty, TemplatedControl.BorderBrushProperty);
+            TemplateBound(border, Border.BorderThicknessProperty, TemplatedControl.BorderThicknessProperty);
+            TemplateBound(border, Border.CornerRadiusProperty, TemplatedControl.CornerRadiusProperty);
+            TemplateBound(border, ShadowAssist.ShadowDepthProperty, ShadowAssist.ShadowDepthProperty);
+            return border;
+        }
+
+        /// <summary>The ContentPresenter a content control's template shows its content in.</summary>
+        private static ContentPresenter ContentPart(XamlIlContext.Context<ResourceDictionary> context)
+        {
+            var presenter = NewPart<ContentPresenter>(context, "PART_ContentPresenter");
+            TemplateBound(presenter, ContentPresenter.ContentProperty, ContentControl.ContentProperty);
+            TemplateBound(presenter, ContentPresenter.ContentTemplateProperty, ContentControl.ContentTemplateProperty);
+            TemplateBound(presenter, ContentPresenter.PaddingProperty, TemplatedControl.PaddingProperty);
+            TemplateBound(presenter, ContentPresenter.HorizontalContentAlignmentProperty, ContentControl.HorizontalContentAlignmentProperty);
+            TemplateBound(presenter, ContentPresenter.VerticalContentAlignmentProperty, ContentControl.VerticalContentAlignmentProperty);
+            return presenter;
+        }
+
+        /// <summary>Binds property to the dynamic resource under key.</summary>
+        private static void BindDynamicResource(XamlIlContext.Context<ResourceDictionary> context, AvaloniaObject target, AvaloniaProperty property, string key)
+        {
+            context.ProvideTargetProperty = property;
+            target.Bind(property, new DynamicResourceExtension(key).ProvideValue(context));
+            context.ProvideTargetProperty = null;
+        }
+
+        /// <summary>The resource under key, looked up now.</summary>
+        private static object? StaticResource(XamlIlContext.Context<ResourceDictionary> context, string key, AvaloniaProperty property)
+        {
+            context.ProvideTargetProperty = property;
+            var value = new StaticResourceExtension(key).ProvideValue(context);
+            context.ProvideTargetProperty = null;
+            return value;
         }
 
         private static void TemplateBound(AvaloniaObject target, AvaloniaProperty property, AvaloniaProperty source) =>

@@ -50,6 +50,17 @@ public static class TestWindows
         return window;
     }
 
+    /// <summary>Lets transitions, which run on the clock, go on until done (two seconds at most).</summary>
+    public static void SettleUntil(Func<bool> done)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed < TimeSpan.FromSeconds(2))
+        {
+            System.Threading.Thread.Sleep(20);
+            Settle();
+        }
+    }
+
     public static void Settle()
     {
         AvaloniaHeadlessPlatform.ForceRenderTimerTick(60);

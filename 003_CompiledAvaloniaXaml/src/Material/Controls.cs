@@ -6,7 +6,18 @@ namespace Material.Styles.Controls
 {
     public class Badge : ContentControl { }
 
-    public class Badged : ContentControl { }
+    /// <summary>Content with a badge at its top right, shown while <see cref="Badge"/> is set.</summary>
+    public class Badged : ContentControl
+    {
+        public static readonly StyledProperty<object?> BadgeProperty =
+            AvaloniaProperty.Register<Badged, object?>(nameof(Badge));
+
+        public object? Badge
+        {
+            get => GetValue(BadgeProperty);
+            set => SetValue(BadgeProperty, value);
+        }
+    }
 
     public class Card : ContentControl { }
 
@@ -50,7 +61,45 @@ namespace Material.Styles.Controls
         }
     }
 
-    public class NavigationDrawer : ContentControl { }
+    /// <summary>Content with a drawer at each side, each slid in while it is opened.</summary>
+    public class NavigationDrawer : ContentControl
+    {
+        public static readonly StyledProperty<object?> LeftDrawerContentProperty =
+            AvaloniaProperty.Register<NavigationDrawer, object?>(nameof(LeftDrawerContent));
+
+        public static readonly StyledProperty<bool> LeftDrawerOpenedProperty =
+            AvaloniaProperty.Register<NavigationDrawer, bool>(nameof(LeftDrawerOpened));
+
+        public static readonly StyledProperty<object?> RightDrawerContentProperty =
+            AvaloniaProperty.Register<NavigationDrawer, object?>(nameof(RightDrawerContent));
+
+        public static readonly StyledProperty<bool> RightDrawerOpenedProperty =
+            AvaloniaProperty.Register<NavigationDrawer, bool>(nameof(RightDrawerOpened));
+
+        public object? LeftDrawerContent
+        {
+            get => GetValue(LeftDrawerContentProperty);
+            set => SetValue(LeftDrawerContentProperty, value);
+        }
+
+        public bool LeftDrawerOpened
+        {
+            get => GetValue(LeftDrawerOpenedProperty);
+            set => SetValue(LeftDrawerOpenedProperty, value);
+        }
+
+        public object? RightDrawerContent
+        {
+            get => GetValue(RightDrawerContentProperty);
+            set => SetValue(RightDrawerContentProperty, value);
+        }
+
+        public bool RightDrawerOpened
+        {
+            get => GetValue(RightDrawerOpenedProperty);
+            set => SetValue(RightDrawerOpenedProperty, value);
+        }
+    }
 
     public class Clock : TemplatedControl { }
 
