@@ -87,7 +87,14 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildHoverTheme, context);
             AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildVariantTheme, context);
             AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.Build_1, context);
+            AddDeferred(resources, "MaterialHorizontalMenuFlyoutPresenter", &HorizontalMenuBuilders.BuildPresenterTheme, context);
+            AddDeferred(resources, "MaterialHorizontalMenuItem", &HorizontalMenuBuilders.BuildItemTheme, context);
+            // Populated before the others: it registers its menus' names in the name scope that
+            // each of them completes.
+            var textBoxResources = new ResourceDictionary();
+            PopulateTextBoxResources(context, textBoxResources);
             resources.MergedDictionaries.Add(BuildInvariantResources(context));
+            resources.MergedDictionaries.Add(textBoxResources);
             resources.MergedDictionaries.Add(BuildBadge(context));
             resources.MergedDictionaries.Add(BuildBadged(context));
             resources.MergedDictionaries.Add(BuildCard(context));
@@ -109,6 +116,7 @@ namespace CompiledAvaloniaXaml
 
             styles.Add(CreateStyles(context));
             styles.Add(CreateButtonClasses(context));
+            styles.Add(CreateTextBoxClasses(context));
 
             context.PopParent();
             context.AvaloniaNameScope.Complete();

@@ -29,6 +29,19 @@ namespace CompiledAvaloniaXaml
             return setter;
         }
 
+        /// <summary>A setter whose value is the resource under key, looked up now.</summary>
+        private static Setter StaticResourceSetter(XamlIlContext.Context<ResourceDictionary> context, AvaloniaProperty property, string key)
+        {
+            var setter = new Setter();
+            context.PushParent(setter);
+            setter.Property = property;
+            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            setter.Value = new StaticResourceExtension(key).ProvideValue(context);
+            context.ProvideTargetProperty = null;
+            context.PopParent();
+            return setter;
+        }
+
         /// <summary>A new theme for targetType, based on the theme under baseKey.</summary>
         private static ControlTheme BasedOnTheme(XamlIlContext.Context<ResourceDictionary> context, Type targetType, string baseKey)
         {

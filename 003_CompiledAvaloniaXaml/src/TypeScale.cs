@@ -1,7 +1,6 @@
 using System;
 using Avalonia.Controls;
 using Avalonia.Input;
-using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Media;
 using Avalonia.Styling;
 
@@ -38,20 +37,10 @@ namespace CompiledAvaloniaXaml
             /// <summary>Hyperlink-coloured, underlined text under a hand cursor.</summary>
             public static object BuildLink(IServiceProvider serviceProvider)
             {
-                var context = CreateContext(serviceProvider);
                 var theme = new ControlTheme { TargetType = typeof(TextBlock) };
-                context.PushParent(theme);
-                var foreground = new Setter();
-                context.PushParent(foreground);
-                foreground.Property = TextBlock.ForegroundProperty;
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
-                foreground.Value = new DynamicResourceExtension("MaterialHyperlinkBrush").ProvideValue(context);
-                context.ProvideTargetProperty = null;
-                context.PopParent();
-                theme.Add(foreground);
+                theme.Add(ResourceSetter(CreateContext(serviceProvider), TextBlock.ForegroundProperty, "MaterialHyperlinkBrush"));
                 theme.Add(new Setter { Property = TextBlock.TextDecorationsProperty, Value = TextDecorations.Underline });
                 theme.Add(new Setter { Property = InputElement.CursorProperty, Value = new Cursor(StandardCursorType.Hand) });
-                context.PopParent();
                 return theme;
             }
         }
