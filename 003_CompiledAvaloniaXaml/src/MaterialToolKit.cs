@@ -1,5 +1,6 @@
 using System;
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Styling;
 using CompiledAvaloniaXaml;
@@ -87,6 +88,18 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildHoverTheme, context);
             AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildVariantTheme, context);
             AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.Build_1, context);
+            AddDeferred(resources, "ModernSimpleScrollArrowButton", &ScrollBarPartBuilders.BuildArrowButtonTheme, context);
+            AddDeferred(resources, "ModernSimpleScrollLineButton", &ScrollBarPartBuilders.BuildLineButtonTheme, context);
+            AddDeferred(resources, "ModernSimpleScrollThumb", &ScrollBarPartBuilders.BuildThumbTheme, context);
+            resources.Add("ScrollBarThumbMinimumLength", 24d);
+            AddDeferred(resources, "MaterialScrollBar", &ScrollBarTemplateFactory.BuildScrollBarTheme2, context);
+            resources.AddDeferred(typeof(ScrollBar), XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ScrollBarTemplateFactory.BuildScrollBarTheme, context));
+            resources.AddDeferred(typeof(ProgressBar), XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarThemeFactory.BuildProgressBarTheme, context));
+            AddDeferred(resources, "MaterialSliderTrackBarV2", &ProgressBarThemeFactory.BuildProgressBarTheme, context);
+            AddDeferred(resources, "MaterialSliderTrackBarV2Mirror", &ProgressBarThemeFactory.BuildBasedOnTrackTheme, context);
+            AddDeferred(resources, "MaterialCircularProgressBar", &ProgressBarThemeFactory.BuildCircularProgressBarTheme, context);
+            AddDeferred(resources, "MaterialSliderV1", &SliderThemeBuilders.BuildSliderV1Theme, context);
+            AddDeferred(resources, "MaterialDiscreteSliderV2", &SliderThemeBuilders.BuildDiscreteSliderV2Theme, context);
             AddDeferred(resources, "MaterialHorizontalMenuFlyoutPresenter", &HorizontalMenuBuilders.BuildPresenterTheme, context);
             AddDeferred(resources, "MaterialHorizontalMenuItem", &HorizontalMenuBuilders.BuildItemTheme, context);
             // Populated before the others: it registers its menus' names in the name scope that
@@ -117,6 +130,9 @@ namespace CompiledAvaloniaXaml
             styles.Add(CreateStyles(context));
             styles.Add(CreateButtonClasses(context));
             styles.Add(CreateTextBoxClasses(context));
+            styles.Add(CreateScrollViewerClasses(context));
+            styles.Add(CreateProgressBarClasses(context));
+            styles.Add(CreateSliderClasses(context));
 
             context.PopParent();
             context.AvaloniaNameScope.Complete();
