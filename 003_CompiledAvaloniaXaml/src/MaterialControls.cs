@@ -34,6 +34,15 @@ namespace CompiledAvaloniaXaml
             return root;
         }
 
+        /// <summary>The surface alone: the template of a thumb or a separator.</summary>
+        private static object BuildBareSurfaceTemplate(IServiceProvider serviceProvider)
+        {
+            var context = CreateContext(serviceProvider);
+            var root = SurfacePart(context, "PART_RootBorder");
+            context.IntermediateRoot = root;
+            return root;
+        }
+
         /// <summary>A theme for targetType whose template is the surface template.</summary>
         private static unsafe ControlTheme BuildSurfaceTheme(XamlIlContext.Context<ResourceDictionary> context, Type targetType, string background, string foreground)
         {

@@ -93,13 +93,20 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "ModernSimpleScrollThumb", &ScrollBarPartBuilders.BuildThumbTheme, context);
             resources.Add("ScrollBarThumbMinimumLength", 24d);
             AddDeferred(resources, "MaterialScrollBar", &ScrollBarTemplateFactory.BuildScrollBarTheme2, context);
-            resources.AddDeferred(typeof(ScrollBar), XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ScrollBarTemplateFactory.BuildScrollBarTheme, context));
-            resources.AddDeferred(typeof(ProgressBar), XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ProgressBarThemeFactory.BuildProgressBarTheme, context));
+            AddDeferred(resources, typeof(ScrollBar), &ScrollBarTemplateFactory.BuildScrollBarTheme, context);
+            AddDeferred(resources, typeof(ProgressBar), &ProgressBarThemeFactory.BuildProgressBarTheme, context);
             AddDeferred(resources, "MaterialSliderTrackBarV2", &ProgressBarThemeFactory.BuildProgressBarTheme, context);
             AddDeferred(resources, "MaterialSliderTrackBarV2Mirror", &ProgressBarThemeFactory.BuildBasedOnTrackTheme, context);
             AddDeferred(resources, "MaterialCircularProgressBar", &ProgressBarThemeFactory.BuildCircularProgressBarTheme, context);
             AddDeferred(resources, "MaterialSliderV1", &SliderThemeBuilders.BuildSliderV1Theme, context);
             AddDeferred(resources, "MaterialDiscreteSliderV2", &SliderThemeBuilders.BuildDiscreteSliderV2Theme, context);
+            AddDeferred(resources, "MaterialComboBox", &ComboBoxThemeBuilder.BuildMaterialComboBox, context);
+            AddDeferred(resources, typeof(ComboBox), &ComboBoxThemeBuilder.BuildComboBoxTheme, context);
+            XamlClosure_80.AddTabbedPageResources(resources);
+            AddDeferred(resources, typeof(TabItem), &XamlClosure_80.BuildTabItemTheme, context);
+            AddDeferred(resources, "ScrollableTabControl", &TabControlThemeBuilders.BuildScrollableTabControl, context);
+            AddDeferred(resources, "MiddleSeparator", &SeparatorThemeBuilders.BuildMiddleSeparator, context);
+            AddDeferred(resources, "VerticalSeparator", &SeparatorThemeBuilders.BuildVerticalSeparator, context);
             AddDeferred(resources, "MaterialHorizontalMenuFlyoutPresenter", &HorizontalMenuBuilders.BuildPresenterTheme, context);
             AddDeferred(resources, "MaterialHorizontalMenuItem", &HorizontalMenuBuilders.BuildItemTheme, context);
             // Populated before the others: it registers its menus' names in the name scope that
@@ -133,10 +140,16 @@ namespace CompiledAvaloniaXaml
             styles.Add(CreateScrollViewerClasses(context));
             styles.Add(CreateProgressBarClasses(context));
             styles.Add(CreateSliderClasses(context));
+            styles.Add(CreateTabControlClasses(context));
+            styles.Add(CreateSeparatorClasses(context));
 
             context.PopParent();
             context.AvaloniaNameScope.Complete();
         }
+
+        /// <summary>Registers a type's default theme, built on its first lookup.</summary>
+        private static unsafe void AddDeferred(ResourceDictionary dictionary, Type key, delegate*<IServiceProvider, object> builder, IServiceProvider context) =>
+            dictionary.AddDeferred(key, XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)builder, context));
 
         public static Styles CreateMaterialToolKit(IServiceProvider? serviceProvider)
         {

@@ -43,18 +43,10 @@ namespace CompiledAvaloniaXaml
             public static unsafe object BuildThumbTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
-                var theme = TemplatedTheme(context, typeof(Thumb), &BuildThumbTemplate);
+                var theme = TemplatedTheme(context, typeof(Thumb), &BuildBareSurfaceTemplate);
                 theme.Add(ResourceSetter(context, TemplatedControl.BackgroundProperty, "MaterialBodyLightBrush"));
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4) });
                 return theme;
-            }
-
-            public static object BuildThumbTemplate(IServiceProvider serviceProvider)
-            {
-                var context = CreateContext(serviceProvider);
-                var root = SurfacePart(context, "PART_RootBorder");
-                context.IntermediateRoot = root;
-                return root;
             }
         }
 
