@@ -1,5 +1,6 @@
 using System;
 using Avalonia.Controls;
+using Avalonia.Controls.Chrome;
 using Avalonia.Controls.Primitives;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Styling;
@@ -107,6 +108,12 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "ScrollableTabControl", &TabControlThemeBuilders.BuildScrollableTabControl, context);
             AddDeferred(resources, "MiddleSeparator", &SeparatorThemeBuilders.BuildMiddleSeparator, context);
             AddDeferred(resources, "VerticalSeparator", &SeparatorThemeBuilders.BuildVerticalSeparator, context);
+            AddDeferred(resources, typeof(CommandBarToggleButton), &CommandBarToggleButtonThemeBuilder.BuildToggleButtonTheme, context);
+            PageThemeBuilders.AddPageResources(resources);
+            AddDeferred(resources, typeof(DrawerPage), &PageThemeBuilders.BuildDrawerPageTheme, context);
+            AddDeferred(resources, typeof(NavigationPage), &PageThemeBuilders.BuildNavigationPageTheme, context);
+            AddDeferred(resources, typeof(WindowDrawnDecorations), &PageThemeBuilders.BuildDrawnDecorationsTheme, context);
+            AddDeferred(resources, "MaterialDrawnCaptionButton", &PageThemeBuilders.BuildDrawnCaptionButton, context);
             AddDeferred(resources, "MaterialHorizontalMenuFlyoutPresenter", &HorizontalMenuBuilders.BuildPresenterTheme, context);
             AddDeferred(resources, "MaterialHorizontalMenuItem", &HorizontalMenuBuilders.BuildItemTheme, context);
             // Populated before the others: it registers its menus' names in the name scope that

@@ -56,7 +56,7 @@ public class ComboBoxTabTests
         Assert.Same(Resource("ScrollableTabControl"), tabs.Theme);
         var strip = tabs.Part<ScrollViewer>("PART_ScrollViewer");
         Assert.Same(Resource("TabControlScroller"), strip.Theme);
-        Assert.True(first.GetVisualAncestors().Contains(strip));
+        Assert.Contains(strip, first.GetVisualAncestors());
         Assert.True(first.Part<ContentPresenter>("PART_SelectedPipe").IsVisible);
         Assert.False(second.Part<ContentPresenter>("PART_SelectedPipe").IsVisible);
         tabs.SelectedIndex = 1;
