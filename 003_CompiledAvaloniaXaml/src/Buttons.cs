@@ -22,8 +22,8 @@ namespace CompiledAvaloniaXaml
         private partial class ButtonThemeBuilders
         {
             /// <summary>
-            /// Builds MaterialButtonBase, the contained button the flat, outlined and icon themes
-            /// are based on: a primary surface with a shadow, a hover layer and pressed feedback.
+            /// Builds MaterialButtonBase, the button the flat, outlined and icon themes are based
+            /// on: a primary surface with a shadow, a hover layer and pressed feedback.
             /// </summary>
             public static unsafe object BuildButtonBaseTheme(IServiceProvider serviceProvider)
             {
@@ -32,9 +32,10 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(theme);
                 theme.Add(ResourceSetter(context, TemplatedControl.BackgroundProperty, "MaterialPrimaryMidBrush"));
                 theme.Add(ResourceSetter(context, TemplatedControl.BorderBrushProperty, "MaterialPrimaryMidBrush"));
-                theme.Add(ResourceSetter(context, TemplatedControl.ForegroundProperty, "MaterialPrimaryMidForegroundBrush"));
-                theme.Add(ResourceSetter(context, ButtonAssist.HoverColorProperty, "MaterialPrimaryMidForegroundBrush"));
-                theme.Add(ResourceSetter(context, ButtonAssist.ClickFeedbackColorProperty, "MaterialPrimaryMidForegroundBrush"));
+                // Primary text too: the flat theme keeps it, the outline and icon themes set their own.
+                theme.Add(ResourceSetter(context, TemplatedControl.ForegroundProperty, "MaterialPrimaryMidBrush"));
+                theme.Add(ResourceSetter(context, ButtonAssist.HoverColorProperty, "MaterialPrimaryMidBrush"));
+                theme.Add(ResourceSetter(context, ButtonAssist.ClickFeedbackColorProperty, "MaterialPrimaryMidBrush"));
                 theme.Add(new Setter { Property = TemplatedControl.BorderThicknessProperty, Value = new Thickness(0) });
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4) });
                 theme.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = new Thickness(16, 6, 16, 6) });

@@ -74,7 +74,10 @@ namespace CompiledAvaloniaXaml
         {
             public static unsafe object Build_1(IServiceProvider serviceProvider)
             {
-                return TemplatedTheme(CreateContext(serviceProvider), typeof(Badged), &BuildTemplate);
+                var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(Badged), &BuildTemplate);
+                // The badge stands out over the content's corner.
+                theme.Add(new Setter { Property = Visual.ClipToBoundsProperty, Value = false });
+                return theme;
             }
 
             public static object BuildTemplate(IServiceProvider serviceProvider)
