@@ -27,6 +27,7 @@ public class ButtonTests
         Assert.Equal(Colors.Transparent, flat.Background.BrushColor());
         Assert.Equal(TestWindows.ResourceColor("MaterialPrimaryMidBrush"), flat.Foreground.BrushColor());
         Assert.Equal(Colors.Transparent, capitalFlat.Background.BrushColor());
+        Assert.Equal(TestWindows.ResourceColor("MaterialPrimaryMidBrush"), capitalFlat.Foreground.BrushColor());
         Assert.Equal(new Thickness(1), outline.BorderThickness);
         Assert.Equal(TestWindows.ResourceColor("MaterialPrimaryMidBrush"), outline.BorderBrush.BrushColor());
         Assert.Equal(TestWindows.ResourceColor("MaterialBodyBrush"), disabledOutline.Foreground.BrushColor());

@@ -56,6 +56,7 @@ public class MaterialControlTests
         TestWindows.Settle();
         Assert.True(badge.IsVisible);
         Assert.True(Shows(badge, "3"));
+        Assert.False(badged.ClipToBounds); // the badge stands over the content's corner
         badged.Badge = null;
         Assert.False(badge.IsVisible);
         window.Close();
