@@ -17,7 +17,7 @@ using Avalonia.Styling;
 /// objects being built, the root object, the base URI and the name scope, with the builder's own
 /// provider behind it.
 /// </summary>
-public class XamlIlContext
+internal class XamlIlContext
 {
     public class Context<T> : IServiceProvider, ITypeDescriptorContext, IAvaloniaXamlIlParentStackProvider,
         IRootObjectProvider, IProvideValueTarget, IUriContext
