@@ -45,6 +45,8 @@ public class ButtonTests
         var window = TestWindows.Show(new StackPanel { Children = { floating, mini } });
         var root = floating.Part<Border>("PART_ButtonRootBorder");
         var resting = root.BoxShadow;
+        // The button grows in from nothing when shown: the pointer can only land on it once grown.
+        TestWindows.SettleUntil(() => root.Opacity == 1);
 
         Assert.Equal(ShadowDepth.Depth1, ShadowAssist.GetShadowDepth(root));
         Assert.NotEqual(default, resting);
