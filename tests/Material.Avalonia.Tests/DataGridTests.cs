@@ -16,7 +16,7 @@ public class DataGridTests
 {
     public record Person(string Name, int Age);
 
-    private static (Color Header, Color Selection) ShowGrid()
+    private static (Color Header, Color Selection, Color Row) ShowGrid()
     {
         var grid = new global::Avalonia.Controls.DataGrid
         {
@@ -29,7 +29,8 @@ public class DataGridTests
         var header = grid.GetVisualDescendants().OfType<DataGridColumnHeader>().First(h => h.Content is "Name");
         var row = grid.GetVisualDescendants().OfType<DataGridRow>().Single(r => r.IsSelected);
         var selection = row.GetVisualDescendants().OfType<Rectangle>().Single(r => r.Name == "BackgroundRectangle");
-        var colors = (header.Foreground.BrushColor(), selection.Fill.BrushColor());
+        var unselected = grid.GetVisualDescendants().OfType<DataGridRow>().First(r => !r.IsSelected);
+        var colors = (header.Foreground.BrushColor(), selection.Fill.BrushColor(), unselected.Background.BrushColor());
         window.Close();
         return colors;
     }
@@ -44,12 +45,14 @@ public class DataGridTests
         using var variant = new AppStyles(new MaterialAvaloniaDeepPurple());
         var body = TestWindows.ResourceColor("MaterialBodyBrush");
         var primary = TestWindows.ResourceColor("MaterialPrimaryMidBrush");
+        var paper = TestWindows.ResourceColor("MaterialPaperBrush");
 
         var plain = ShowGrid();
         Assert.NotEqual(body, plain.Header);
         Assert.NotEqual(primary, plain.Selection);
+        Assert.NotEqual(paper, plain.Row);
 
         using (new AppStyles(new MaterialDataGridStyles()))
-            Assert.Equal((body, primary), ShowGrid());
+            Assert.Equal((body, primary, paper), ShowGrid());
     }
 }
