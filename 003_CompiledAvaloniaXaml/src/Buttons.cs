@@ -44,6 +44,8 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter { Property = TemplatedControl.FontWeightProperty, Value = FontWeight.Medium });
                 theme.Add(new Setter { Property = InputElement.CursorProperty, Value = new Cursor(StandardCursorType.Hand) });
                 theme.Add(new Setter { Property = ShadowAssist.ShadowDepthProperty, Value = ShadowDepth.Depth1 });
+                // The shadow falls outside the button's bounds.
+                theme.Add(new Setter { Property = Visual.ClipToBoundsProperty, Value = false });
 
                 // The hover layer and the pressed feedback rest invisible; pointer-over and press
                 // raise them over the surface.

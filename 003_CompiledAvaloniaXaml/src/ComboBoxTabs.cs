@@ -77,12 +77,14 @@ namespace CompiledAvaloniaXaml
                 var items = NewPart<ItemsPresenter>(context, "PART_ItemsPresenter");
                 TemplateBound(items, ItemsPresenter.ItemsPanelProperty, ItemsControl.ItemsPanelProperty);
                 var dropDown = new Border { Child = new ScrollViewer { Content = items } };
+                // At least as wide as the box, and under its left edge.
+                dropDown.Bind(Layoutable.MinWidthProperty, new TemplateBinding(Visual.BoundsProperty) { Converter = new FuncValueConverter<Rect, double>(bounds => bounds.Width) });
                 BindDynamicResource(context, dropDown, Border.BackgroundProperty, "MaterialPaperBrush");
                 ShadowAssist.SetShadowDepth(dropDown, ShadowDepth.Depth2);
                 var popup = NewPart<Popup>(context, "PART_Popup");
                 popup.Child = dropDown;
                 popup.PlacementTarget = root;
-                popup.Placement = PlacementMode.Bottom;
+                popup.Placement = PlacementMode.BottomEdgeAlignedLeft;
                 popup.IsLightDismissEnabled = true;
                 popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ComboBox.IsDropDownOpenProperty) { Mode = BindingMode.TwoWay });
                 TemplateBound(popup, Layoutable.MaxHeightProperty, ComboBox.MaxDropDownHeightProperty);

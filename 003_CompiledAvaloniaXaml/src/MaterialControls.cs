@@ -108,6 +108,8 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4) });
                 theme.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = new Thickness(16) });
                 theme.Add(new Setter { Property = ShadowAssist.ShadowDepthProperty, Value = ShadowDepth.Depth1 });
+                // The shadow falls outside the card's bounds.
+                theme.Add(new Setter { Property = Visual.ClipToBoundsProperty, Value = false });
                 return theme;
             }
 
@@ -156,7 +158,6 @@ namespace CompiledAvaloniaXaml
                 var self = Selectors.Nesting(null);
                 theme.Add(PartStyle(self, typeof(Ellipse), "PART_Tint", new Setter { Property = Visual.OpacityProperty, Value = 0d }));
                 theme.Add(PartStyle(self.Class(":pointerover"), typeof(Ellipse), "PART_Tint", new Setter { Property = Visual.OpacityProperty, Value = 0.12 }));
-                theme.Add(PartStyle(self.Class(":pressed"), typeof(Ellipse), "PART_Tint", new Setter { Property = Visual.OpacityProperty, Value = 0.26 }));
                 context.PopParent();
                 return theme;
             }

@@ -149,6 +149,8 @@ namespace CompiledAvaloniaXaml
             styles.Add(CreateSliderClasses(context));
             styles.Add(CreateTabControlClasses(context));
             styles.Add(CreateSeparatorClasses(context));
+            textBoxResources.TryGetResource("MaterialTextBoxFlyoutPresenter", null, out var menuPresenter);
+            styles.Add(TextBoxResourceBuilders.BuildMenuIconSlotStyle(menuPresenter));
 
             context.PopParent();
             context.AvaloniaNameScope.Complete();

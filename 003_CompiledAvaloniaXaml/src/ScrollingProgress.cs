@@ -84,6 +84,8 @@ namespace CompiledAvaloniaXaml
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(ScrollViewer), &BuildScrollViewerTemplate);
                 theme.Add(new Setter { Property = ScrollViewer.AllowAutoHideProperty, Value = false });
+                // A background, so that the wheel over the content reaches the viewer.
+                theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = Brushes.Transparent });
                 return theme;
             }
         }

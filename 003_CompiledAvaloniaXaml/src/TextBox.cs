@@ -113,6 +113,20 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
+            /// <summary>
+            /// The menu's icons are 24 square: under a presenter of the given theme, the host
+            /// MenuItem's icon slot grows to hold them, from the item's left edge on, so that
+            /// nothing of it falls outside the item. A control theme can't style its items, so
+            /// this is a style of the root, matching presenters by that theme.
+            /// </summary>
+            public static Style BuildMenuIconSlotStyle(object? presenterTheme) =>
+                NestedStyle(Selectors.OfType(null, typeof(MenuFlyoutPresenter)).PropertyEquals(StyledElement.ThemeProperty, presenterTheme)
+                        .Descendant().OfType(typeof(MenuItem)).Class(":icon").Template().Name("PART_IconPresenter"),
+                    new Setter { Property = Layoutable.WidthProperty, Value = 24d },
+                    new Setter { Property = Layoutable.HeightProperty, Value = 24d },
+                    new Setter { Property = Layoutable.MarginProperty, Value = new Thickness(0, 3) },
+                    new Setter { Property = Layoutable.HorizontalAlignmentProperty, Value = HorizontalAlignment.Left });
+
             public static object BuildMenuPresenterTemplate(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
@@ -368,6 +382,8 @@ namespace CompiledAvaloniaXaml
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4) });
                 theme.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = new Thickness(12, 10) });
                 theme.Add(new Setter { Property = TextBox.UseFloatingPlaceholderProperty, Value = true });
+                // The label floats over the top edge, half outside the box's bounds.
+                theme.Add(new Setter { Property = Visual.ClipToBoundsProperty, Value = false });
                 theme.Add(PartStyle(self, typeof(TextBlock), "PART_FloatingLabel", new Setter { Property = Layoutable.MarginProperty, Value = new Thickness(12, -8, 0, 0) }));
                 theme.Add(PartStyle(self, typeof(MaterialUnderline), "PART_Underline", new Setter { Property = Visual.IsVisibleProperty, Value = false }));
                 theme.Add(NestedStyle(self.Class(":focus"), ResourceSetter(context, TemplatedControl.BorderBrushProperty, "MaterialPrimaryMidBrush")));

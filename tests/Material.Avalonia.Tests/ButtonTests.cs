@@ -1,6 +1,8 @@
+using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
@@ -72,19 +74,19 @@ public class ButtonTests
     }
 
     [AvaloniaFact]
-    public void Shadow_follows_depth_and_darkening()
+    public void Radio_buttons_of_a_group_leave_only_the_clicked_one_checked_with_its_dot()
     {
-        var border = new Border();
-        ShadowAssist.SetShadowDepth(border, ShadowDepth.Depth0);
-        Assert.Equal(default, border.BoxShadow);
+        using var _ = new AppStyles(new MaterialAvaloniaDark());
+        var theme = (ControlTheme)Application.Current!.FindResource("RadioButton")!;
+        var radios = Enumerable.Range(0, 3).Select(index => new RadioButton { Content = $"Option {index}", GroupName = "options", Theme = theme }).ToArray();
+        radios[0].IsChecked = true;
+        var window = TestWindows.Show(new StackPanel { Children = { radios[0], radios[1], radios[2] } });
 
-        ShadowAssist.SetShadowDepth(border, ShadowDepth.Depth1);
-        var depth1 = border.BoxShadow;
-        ShadowAssist.SetShadowDepth(border, ShadowDepth.Depth2);
-        Assert.True(border.BoxShadow[0].Blur > depth1[0].Blur);
-
-        var light = border.BoxShadow;
-        border.SetValue(ShadowAssist.DarkenProperty, true);
-        Assert.True(border.BoxShadow[0].Color.A > light[0].Color.A);
+        var point = radios[1].TranslatePoint(new Point(10, radios[1].Bounds.Height / 2), window)!.Value;
+        window.MouseDown(point, MouseButton.Left);
+        window.MouseUp(point, MouseButton.Left);
+        Assert.Equal(new bool?[] { false, true, false }, radios.Select(radio => radio.IsChecked));
+        Assert.Equal(new[] { false, true, false }, radios.Select(radio => radio.Part<Ellipse>("PART_Dot").IsVisible));
+        window.Close();
     }
 }

@@ -29,7 +29,10 @@ public class ComboBoxTabTests
         Assert.True(underline.IsActive);
         combo.IsDropDownOpen = true;
         TestWindows.Settle();
-        Assert.True(combo.Part<Popup>("PART_Popup").IsOpen);
+        var popup = combo.Part<Popup>("PART_Popup");
+        Assert.True(popup.IsOpen);
+        Assert.True(popup.Child!.Bounds.Width >= combo.Bounds.Width);
+        Assert.Equal(combo.PointToScreen(default).X, popup.Child.PointToScreen(default).X);
         Assert.Equal(3, Enumerable.Range(0, 3).Count(index => combo.ContainerFromIndex(index) is ComboBoxItem));
         Assert.NotEqual(resting, watermark.Margin);
 

@@ -42,6 +42,8 @@ public class ScrollingProgressTests
         Assert.Same(Resource("NoAutoHideScrollViewer"), classic.Theme);
         Assert.False(VerticalBar(classic).AllowAutoHide);
         Assert.True(VerticalBar(classic).IsExpanded);
+        window.MouseWheel(classic.TranslatePoint(new Point(50, 50), window)!.Value, new Vector(0, -1));
+        Assert.True(classic.Offset.Y > 0);
         window.Close();
     }
 

@@ -34,6 +34,7 @@ public class TextBoxTests
         var paste = Item(menu, "TextBoxMenuFlyoutPasteItem");
         var selectAll = Item(menu, "TextBoxMenuFlyoutSelectAllItem");
 
+        Assert.Equal(new Size(24, 24), cut.Part<Control>("PART_IconPresenter").Bounds.Size);
         Assert.False(cut.IsEnabled);
         Assert.False(copy.IsEnabled);
         Assert.Equal(textBox.CanPaste, paste.IsEnabled);
