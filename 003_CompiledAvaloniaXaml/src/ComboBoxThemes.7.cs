@@ -158,8 +158,8 @@ public partial class ComboBoxThemes
         }
 
         /// <summary>
-        /// Creates a toggle whose checked state is tied two ways to the SplitView pane. Any number
-        /// of toggles stay in sync through that one property.
+        /// Creates a toggle whose checked state is tied two ways to the page's IsOpen, which drives
+        /// the SplitView pane. Any number of toggles stay in sync through that one property.
         /// </summary>
         private static ToggleButton CreatePaneToggle(INameScope nameScope, string name, string iconPresenterName,
             bool isDecorationElement, bool useBodyForeground)
@@ -169,9 +169,7 @@ public partial class ComboBoxThemes
             if (isDecorationElement)
                 SetTemplateValue(toggle, WindowDecorationProperties.ElementRoleProperty, WindowDecorationsElementRole.User);
             BindResource(toggle, StyledElement.ThemeProperty, "MaterialFlatToggleButton");
-            // This works only because PART_SplitView is registered before any toggle is built. The
-            // binding resolves the element by name in this scope.
-            toggle.Bind(ToggleButton.IsCheckedProperty, CreatePaneOpenBinding(nameScope));
+            toggle.Bind(ToggleButton.IsCheckedProperty, CreatePaneOpenBinding());
             SetTemplateValue(toggle, TemplatedControl.BackgroundProperty, Brushes.Transparent);
             if (useBodyForeground)
                 BindResource(toggle, TemplatedControl.ForegroundProperty, "MaterialBodyBrush");
@@ -182,11 +180,13 @@ public partial class ComboBoxThemes
             return toggle;
         }
 
-        private static CompiledBindingExtension CreatePaneOpenBinding(INameScope nameScope)
+        private static CompiledBindingExtension CreatePaneOpenBinding()
         {
+            // Bound to IsOpen, not to the pane: writing the pane's IsPaneOpen would set it
+            // locally and cut it off from IsOpen.
             var path = new CompiledBindingPathBuilder()
-                .ElementName(nameScope, "PART_SplitView")
-                .Property(SplitView.IsPaneOpenProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
+                .TemplatedParent()
+                .Property(DrawerPage.IsOpenProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                 .Build();
             return new CompiledBindingExtension(path) { Mode = BindingMode.TwoWay };
         }

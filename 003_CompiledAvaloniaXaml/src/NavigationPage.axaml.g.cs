@@ -42,7 +42,7 @@ namespace CompiledAvaloniaXaml {
                 navBarSpacer.Name = "PART_NavBarSpacer";
                 context.AvaloniaNameScope.Register("PART_NavBarSpacer", navBarSpacer);
                 ((AvaloniaObject)navBarSpacer).Bind(Layoutable.HeightProperty, new TemplateBinding(NavigationPage.EffectiveBarHeightProperty).ProvideValue());
-                navBarSpacer.SetValue<bool>(Visual.IsVisibleProperty, false, BindingPriority.LocalValue);
+                navBarSpacer.SetValue<bool>(Visual.IsVisibleProperty, false, BindingPriority.Template);
                 navBarSpacer.SetValue<Dock>(DockPanel.DockProperty, Dock.Top, BindingPriority.LocalValue);
                 ((ISupportInitialize)navBarSpacer).EndInit();
 

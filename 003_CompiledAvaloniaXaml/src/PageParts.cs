@@ -58,20 +58,30 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         private static class PageThemeBuilders
         {
-            private static unsafe ControlTheme BuildPageTheme(IServiceProvider serviceProvider, Type targetType, delegate*<IServiceProvider, object> template)
+            private static unsafe ControlTheme BuildPageTheme(XamlIlContext.Context<ResourceDictionary> context, Type targetType, delegate*<IServiceProvider, object> template)
             {
-                var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, targetType, template);
                 theme.Add(ResourceSetter(context, TemplatedControl.BackgroundProperty, "MaterialBackgroundBrush"));
                 theme.Add(ResourceSetter(context, TemplatedControl.ForegroundProperty, "MaterialBodyBrush"));
                 return theme;
             }
 
-            public static unsafe object BuildDrawerPageTheme(IServiceProvider serviceProvider) =>
-                BuildPageTheme(serviceProvider, typeof(DrawerPage), &DrawerPageTemplateBuilder.BuildDrawerPageTemplate);
+            public static unsafe object BuildDrawerPageTheme(IServiceProvider serviceProvider)
+            {
+                var context = CreateContext(serviceProvider);
+                var theme = BuildPageTheme(context, typeof(DrawerPage), &DrawerPageTemplateBuilder.BuildDrawerPageTemplate);
+                // The open drawer's surface, under the drawer's text.
+                theme.Add(ResourceSetter(context, DrawerPage.DrawerBackgroundProperty, "MaterialPaperBrush"));
+                return theme;
+            }
 
-            public static unsafe object BuildNavigationPageTheme(IServiceProvider serviceProvider) =>
-                BuildPageTheme(serviceProvider, typeof(NavigationPage), &NavigationPageTemplateClosure.BuildTemplate);
+            public static unsafe object BuildNavigationPageTheme(IServiceProvider serviceProvider)
+            {
+                var theme = BuildPageTheme(CreateContext(serviceProvider), typeof(NavigationPage), &NavigationPageTemplateClosure.BuildTemplate);
+                // With the inset bar layout the page starts below the bar: the spacer takes the bar's height.
+                theme.Add(PartStyle(Selectors.Nesting(null).Class(":nav-bar-inset"), typeof(Border), "PART_NavBarSpacer", new Setter { Property = Visual.IsVisibleProperty, Value = true }));
+                return theme;
+            }
 
             public static unsafe object BuildDrawnDecorationsTheme(IServiceProvider serviceProvider)
             {
@@ -80,7 +90,8 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(theme);
                 theme.Add(new Setter { Property = WindowDrawnDecorations.DefaultTitleBarHeightProperty, Value = 32d });
                 theme.Add(new Setter { Property = WindowDrawnDecorations.DefaultFrameThicknessProperty, Value = new Thickness(1) });
-                theme.Add(new Setter { Property = WindowDrawnDecorations.DefaultShadowThicknessProperty, Value = new Thickness(8) });
+                // The template draws no shadow, so no band is kept for one.
+                theme.Add(new Setter { Property = WindowDrawnDecorations.DefaultShadowThicknessProperty, Value = new Thickness(0) });
                 theme.Add(new Setter
                 {
                     Property = WindowDrawnDecorations.TemplateProperty,

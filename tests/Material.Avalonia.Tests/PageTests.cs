@@ -46,22 +46,20 @@ public class PageTests
         var toggle = page.Part<ToggleButton>("PART_PaneButton");
 
         Assert.False(pane.IsPaneOpen);
-        page.IsOpen = true;
-        Assert.True(pane.IsPaneOpen);
-        Assert.True(toggle.IsChecked);
-        page.IsOpen = false;
-        Assert.False(pane.IsPaneOpen);
-        Assert.False(toggle.IsChecked);
-
         var point = toggle.TranslatePoint(new Point(toggle.Bounds.Width / 2, toggle.Bounds.Height / 2), window)!.Value;
         window.MouseDown(point, MouseButton.Left);
         window.MouseUp(point, MouseButton.Left);
         Assert.True(pane.IsPaneOpen);
         Assert.True(page.IsOpen);
-        window.MouseDown(point, MouseButton.Left);
-        window.MouseUp(point, MouseButton.Left);
+        Assert.Equal(TestWindows.ResourceColor("MaterialPaperBrush"), pane.PaneBackground.BrushColor());
+
+        // Once the toggle was used, IsOpen still drives the pane and the toggle.
+        page.IsOpen = false;
         Assert.False(pane.IsPaneOpen);
-        Assert.False(page.IsOpen);
+        Assert.False(toggle.IsChecked);
+        page.IsOpen = true;
+        Assert.True(pane.IsPaneOpen);
+        Assert.True(toggle.IsChecked);
         window.Close();
     }
 
@@ -77,10 +75,13 @@ public class PageTests
 
         Assert.Equal("Home", navigation.Part<ContentPresenter>("PART_Header").Content);
         Assert.False(back.IsVisible);
-        navigation.PushAsync(new ContentPage { Header = "Details", Content = "details" });
+        var details = new ContentPage { Header = "Details", Content = "details" };
+        navigation.PushAsync(details);
         TestWindows.SettleUntil(() => navigation.Part<ContentPresenter>("PART_Header").Content is "Details");
         Assert.Equal("Details", navigation.Part<ContentPresenter>("PART_Header").Content);
         Assert.True(back.IsVisible);
+        var bar = navigation.Part<Control>("PART_NavigationBar");
+        Assert.True(details.TranslatePoint(default, navigation)!.Value.Y >= bar.Bounds.Bottom);
         window.Close();
     }
 
