@@ -651,7 +651,7 @@ namespace CompiledAvaloniaXaml {
                 ctx.PushParent(__setter1);
                 __setter1.Property = global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty;
                 global::Avalonia.Styling.Setter __13 = __setter1;
-                global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension8 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryForegroundBrush");
+                global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension8 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryDarkForegroundBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx13 = ctx;
                 ctx.ProvideTargetProperty = XamlIlHelpers.oq();
                 global::Avalonia.Data.BindingBase binding9 = __dynamicresourceextension8.ProvideValue(ctx13);

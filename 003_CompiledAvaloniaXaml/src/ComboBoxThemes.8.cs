@@ -512,7 +512,7 @@ namespace CompiledAvaloniaXaml
                         object instance_76_scope = (object)instance_76;
                         global::Avalonia.Controls.Shapes.Path typedInstance_76_scope = typedInstance_76;
                         // Property Data
-                        ((global::Avalonia.AvaloniaObject)typedInstance_76).SetValue(global::Avalonia.Controls.Shapes.Path.DataProperty, global::Avalonia.Media.Geometry.Parse("M20,11V13H8L13.5,18.5L12.08,19.92L4.16,12L12.08,4.08L13.5,5.5L8,11H20Z"), global::Avalonia.Data.BindingPriority.Template);
+                        ((global::Avalonia.AvaloniaObject)typedInstance_76).SetValue(global::Avalonia.Controls.Shapes.Path.DataProperty, global::Avalonia.Media.Geometry.Parse("M4,11V13H16L10.5,18.5L11.92,19.92L19.84,12L11.92,4.08L10.5,5.5L16,11H4Z"), global::Avalonia.Data.BindingPriority.Template);
                         // Property Fill
                         context.ProvideTargetProperty = (object)global::Avalonia.Controls.Shapes.Shape.FillProperty;
                         global::Avalonia.Data.BindingBase binding_76 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialBodyBrush").ProvideValue(context);
@@ -560,7 +560,7 @@ namespace CompiledAvaloniaXaml
                         object instance_77_scope = (object)instance_77;
                         global::Avalonia.Controls.Shapes.Path typedInstance_77_scope = typedInstance_77;
                         // Property Data
-                        ((global::Avalonia.AvaloniaObject)typedInstance_77).SetValue(global::Avalonia.Controls.Shapes.Path.DataProperty, global::Avalonia.Media.Geometry.Parse("M4,11V13H16L10.5,18.5L11.92,19.92L19.84,12L11.92,4.08L10.5,5.5L16,11H4Z"), global::Avalonia.Data.BindingPriority.Template);
+                        ((global::Avalonia.AvaloniaObject)typedInstance_77).SetValue(global::Avalonia.Controls.Shapes.Path.DataProperty, global::Avalonia.Media.Geometry.Parse("M20,11V13H8L13.5,18.5L12.08,19.92L4.16,12L12.08,4.08L13.5,5.5L8,11H20Z"), global::Avalonia.Data.BindingPriority.Template);
                         // Property Fill
                         context.ProvideTargetProperty = (object)global::Avalonia.Controls.Shapes.Shape.FillProperty;
                         global::Avalonia.Data.BindingBase binding_77 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialBodyBrush").ProvideValue(context);

@@ -477,7 +477,7 @@ namespace CompiledAvaloniaXaml
                 template = new Avalonia.Markup.Xaml.Templates.Template();
                 template2 = template;
                 context.PushParent((object)template2);
-                template2.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((IntPtr)(delegate*<IServiceProvider, object>)(&BuildRightArrowIcon), (IServiceProvider)context);
+                template2.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((IntPtr)(delegate*<IServiceProvider, object>)(&BuildLeftArrowIcon), (IServiceProvider)context);
                 context.PopParent();
                 setter5.Value = template;
                 context.PopParent();
@@ -504,7 +504,7 @@ namespace CompiledAvaloniaXaml
                 template = new Avalonia.Markup.Xaml.Templates.Template();
                 template2 = template;
                 context.PushParent((object)template2);
-                template2.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((IntPtr)(delegate*<IServiceProvider, object>)(&BuildLeftArrowIcon), (IServiceProvider)context);
+                template2.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((IntPtr)(delegate*<IServiceProvider, object>)(&BuildRightArrowIcon), (IServiceProvider)context);
                 context.PopParent();
                 setter5.Value = template;
                 context.PopParent();

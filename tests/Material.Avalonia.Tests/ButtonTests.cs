@@ -44,7 +44,8 @@ public class ButtonTests
         using var _ = new AppStyles(new MaterialAvaloniaDark());
         var floating = new FloatingButton { Content = "+" };
         var mini = new FloatingButton { Content = "+", Classes = { "Mini" } };
-        var window = TestWindows.Show(new StackPanel { Children = { floating, mini } });
+        var dark = new FloatingButton { Content = "+", Classes = { "Dark" } };
+        var window = TestWindows.Show(new StackPanel { Children = { floating, mini, dark } });
         var root = floating.Part<Border>("PART_ButtonRootBorder");
         var resting = root.BoxShadow;
         // The button grows in from nothing when shown: the pointer can only land on it once grown.
@@ -57,6 +58,9 @@ public class ButtonTests
         Assert.NotEqual(resting, root.BoxShadow);
         Assert.Equal(56, floating.Bounds.Height);
         Assert.Equal(40, mini.Bounds.Height);
+        // The Dark class pairs the dark primary with its own foreground, which an application may set apart.
+        window.Resources["MaterialPrimaryDarkForegroundBrush"] = Brushes.Black;
+        Assert.Equal(Colors.Black, dark.Foreground.BrushColor());
         window.Close();
     }
 

@@ -20,11 +20,18 @@ public class ScrollingProgressTests
     private static ScrollBar VerticalBar(ScrollViewer viewer) =>
         viewer.GetVisualDescendants().OfType<ScrollBar>().Single(bar => bar.Orientation == Orientation.Vertical);
 
+    /// <summary>Whether a line button's arrow points left: its head fills the space beside its left end.</summary>
+    private static bool PointsLeft(RepeatButton button)
+    {
+        var arrow = button.GetVisualDescendants().OfType<Path>().Single().Data!;
+        return arrow.FillContains(new Point(arrow.Bounds.Left + 2, arrow.Bounds.Center.Y - 1.5));
+    }
+
     [AvaloniaFact]
     public void Scroll_bars_take_the_material_parts_and_their_line_buttons_scroll()
     {
         using var _ = new AppStyles(new MaterialAvaloniaDark());
-        var viewer = new ScrollViewer { Height = 100, Content = new Border { Height = 1000 } };
+        var viewer = new ScrollViewer { Height = 100, HorizontalScrollBarVisibility = ScrollBarVisibility.Visible, Content = new Border { Height = 1000, Width = 1000 } };
         var classic = new ScrollViewer { Height = 100, Classes = { "classic" }, Content = new Border { Height = 1000 } };
         var window = TestWindows.Show(new StackPanel { Children = { viewer, classic } });
         var bar = VerticalBar(viewer);
@@ -37,6 +44,9 @@ public class ScrollingProgressTests
         TestWindows.Settle();
         Assert.True(viewer.Offset.Y > 0);
         Assert.Equal(viewer.Offset.Y, bar.Value);
+        var across = viewer.GetVisualDescendants().OfType<ScrollBar>().Single(other => other.Orientation == Orientation.Horizontal);
+        Assert.True(PointsLeft(across.Part<RepeatButton>("PART_LineUpButton")));
+        Assert.False(PointsLeft(across.Part<RepeatButton>("PART_LineDownButton")));
 
         Assert.True(bar.AllowAutoHide);
         Assert.Same(Resource("NoAutoHideScrollViewer"), classic.Theme);

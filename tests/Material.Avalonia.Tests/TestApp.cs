@@ -15,14 +15,15 @@ using Xunit;
 
 namespace Material.Avalonia.Tests;
 
-/// <summary>The headless application the tests run in: Avalonia's Simple theme for the controls
-/// the library leaves alone; each test adds the Material parts it is about.</summary>
+/// <summary>The headless application the tests run in, drawn by Skia so that shapes answer for
+/// their real outline: Avalonia's Simple theme for the controls the library leaves alone; each
+/// test adds the Material parts it is about.</summary>
 public class TestApp : Application
 {
     public override void Initialize() => Styles.Add(new SimpleTheme());
 
     public static AppBuilder BuildAvaloniaApp() =>
-        AppBuilder.Configure<TestApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
+        AppBuilder.Configure<TestApp>().UseSkia().UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false });
 }
 
 /// <summary>Puts a style set into the application's styles for the length of a test.</summary>
