@@ -39,7 +39,7 @@ namespace CompiledAvaloniaXaml
                     context.PushParent(setter);
                     setter.Property = property;
                     var extension = new DynamicResourceExtension(resourceKey);
-                    context.ProvideTargetProperty = XamlIlHelpers.oq();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                     var value = extension.ProvideValue(context);
                     // Cleared after every provided value so a later extension never sees this
                     // target.
@@ -51,7 +51,7 @@ namespace CompiledAvaloniaXaml
 
                 /* {StaticResource MaterialButtonBase} */
                 var baseTheme = new StaticResourceExtension("MaterialButtonBase");
-                context.ProvideTargetProperty = XamlIlHelpers.ou();
+                context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
                 var basedOn = baseTheme.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 theme.BasedOn = (ControlTheme)basedOn;
@@ -137,7 +137,7 @@ namespace CompiledAvaloniaXaml
                     context.PushParent(setter);
                     setter.Property = property;
                     var extension = new DynamicResourceExtension(resourceKey);
-                    context.ProvideTargetProperty = XamlIlHelpers.oq();
+                    context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                     var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter.Value = value;
@@ -147,7 +147,7 @@ namespace CompiledAvaloniaXaml
 
                 /* {StaticResource MaterialButtonBase} */
                 var baseTheme = new StaticResourceExtension("MaterialButtonBase");
-                context.ProvideTargetProperty = XamlIlHelpers.ou();
+                context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
                 var basedOn = baseTheme.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 theme.BasedOn = (ControlTheme)basedOn;
@@ -173,7 +173,7 @@ namespace CompiledAvaloniaXaml
                     .Self()
                     .Property((Avalonia.Data.Core.IPropertyInfo)TemplatedControl.ForegroundProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                     .Build());
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var feedbackValue = foregroundBinding.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 feedbackSetter.Value = feedbackValue;

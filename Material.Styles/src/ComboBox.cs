@@ -38,7 +38,7 @@ namespace CompiledAvaloniaXaml
                 var temp_5 = new Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension((object)"MaterialComboBox");
                 // ProvideTargetProperty is set only for the ProvideValue call and cleared right
                 // after, so the next extension does not see a stale target.
-                context.ProvideTargetProperty = XamlIlHelpers.ou();
+                context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
                 var temp_7 = temp_5.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 // A direct cast, so resolution fails here if the "MaterialComboBox" resource is
@@ -51,7 +51,7 @@ namespace CompiledAvaloniaXaml
                 // A dynamic resource, so the background follows later changes to the brush, such
                 // as a theme switch; the other resources here are static and resolve once.
                 var backgroundResource = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"MaterialTextFieldBoxBackgroundBrush");
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var backgroundValue = backgroundResource.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 backgroundSetter.Value = (object)backgroundValue;
@@ -64,7 +64,7 @@ namespace CompiledAvaloniaXaml
                 property.Property = (Avalonia.AvaloniaProperty)Avalonia.Controls.Control.ContextFlyoutProperty;
                 var temp_11 = property;
                 var temp_12 = new Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension((object)"DefaultTextBoxMenuFlyout");
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var temp_14 = temp_12.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 temp_11.Value = (object)temp_14;

@@ -131,7 +131,7 @@ namespace CompiledAvaloniaXaml
                 TemplateBound(items, ItemsPresenter.ItemsPanelProperty, ItemsControl.ItemsPanelProperty);
                 var strip = NewPart<ScrollViewer>(context, "PART_ScrollViewer");
                 DockPanel.SetDock(strip, Dock.Top);
-                XamlDynamicSetters.ti(strip, BindingPriority.Template, StaticResource(context, "TabControlScroller", StyledElement.ThemeProperty));
+                XamlDynamicSetters.SetTheme(strip, BindingPriority.Template, StaticResource(context, "TabControlScroller", StyledElement.ThemeProperty));
                 strip.Content = items;
                 var content = NewPart<ContentPresenter>(context, "PART_SelectedContentHost");
                 TemplateBound(content, ContentPresenter.HorizontalContentAlignmentProperty, TabControl.HorizontalContentAlignmentProperty);

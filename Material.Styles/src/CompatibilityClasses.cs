@@ -50,7 +50,7 @@ namespace CompiledAvaloniaXaml
             var filledResource = new StaticResourceExtension("FilledTextBox");
             // The target property is set only for this one ProvideValue call and cleared right
             // after. Leaving it set would carry it into the next lookup.
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             // The resource key is looked up here, while this method runs and the setter is on the
             // parent stack, not each time the style is applied.
             var filledTheme = filledResource.ProvideValue(context);
@@ -70,7 +70,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(outlineSetter);
             outlineSetter.Property = StyledElement.ThemeProperty;
             var outlineResource = new StaticResourceExtension("OutlineTextBox");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var outlineTheme = outlineResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             outlineSetter.Value = outlineTheme;
@@ -86,7 +86,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(soloSetter);
             soloSetter.Property = StyledElement.ThemeProperty;
             var soloResource = new StaticResourceExtension("SoloTextBox");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var soloTheme = soloResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             soloSetter.Value = soloTheme;
@@ -151,7 +151,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(flatSetter);
             flatSetter.Property = StyledElement.ThemeProperty;
             var flatResource = new StaticResourceExtension("MaterialFlatButton");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var flatTheme = flatResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             flatSetter.Value = flatTheme;
@@ -167,7 +167,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(outlineSetter);
             outlineSetter.Property = StyledElement.ThemeProperty;
             var outlineResource = new StaticResourceExtension("MaterialOutlineButton");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var outlineTheme = outlineResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             outlineSetter.Value = outlineTheme;
@@ -185,7 +185,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(capitalFlatSetter);
             capitalFlatSetter.Property = StyledElement.ThemeProperty;
             var capitalFlatResource = new StaticResourceExtension("MaterialFlatButton");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var capitalFlatTheme = capitalFlatResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             capitalFlatSetter.Value = capitalFlatTheme;
@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(capitalOutlineSetter);
             capitalOutlineSetter.Property = StyledElement.ThemeProperty;
             var capitalOutlineResource = new StaticResourceExtension("MaterialOutlineButton");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var capitalOutlineTheme = capitalOutlineResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             capitalOutlineSetter.Value = capitalOutlineTheme;
@@ -249,7 +249,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(discreteSetter);
             discreteSetter.Property = StyledElement.ThemeProperty;
             var discreteResource = new StaticResourceExtension("MaterialDiscreteSliderV2");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var discreteTheme = discreteResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             discreteSetter.Value = discreteTheme;
@@ -267,7 +267,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(materialV1Setter);
             materialV1Setter.Property = StyledElement.ThemeProperty;
             var materialV1Resource = new StaticResourceExtension("MaterialSliderV1");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var materialV1Theme = materialV1Resource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             materialV1Setter.Value = materialV1Theme;
@@ -316,7 +316,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(scrollableSetter);
             scrollableSetter.Property = StyledElement.ThemeProperty;
             var scrollableResource = new StaticResourceExtension("ScrollableTabControl");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var scrollableTheme = scrollableResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             scrollableSetter.Value = scrollableTheme;
@@ -370,7 +370,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(circularSetter);
             circularSetter.Property = StyledElement.ThemeProperty;
             var circularResource = new StaticResourceExtension("MaterialCircularProgressBar");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var circularTheme = circularResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             circularSetter.Value = circularTheme;
@@ -388,7 +388,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(capitalCircularSetter);
             capitalCircularSetter.Property = StyledElement.ThemeProperty;
             var capitalCircularResource = new StaticResourceExtension("MaterialCircularProgressBar");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var capitalCircularTheme = capitalCircularResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             capitalCircularSetter.Value = capitalCircularTheme;
@@ -435,7 +435,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(middleSetter);
             middleSetter.Property = StyledElement.ThemeProperty;
             var middleResource = new StaticResourceExtension("MiddleSeparator");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var middleTheme = middleResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             middleSetter.Value = middleTheme;
@@ -457,7 +457,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(verticalSetter);
             verticalSetter.Property = StyledElement.ThemeProperty;
             var verticalResource = new StaticResourceExtension("VerticalSeparator");
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             var verticalTheme = verticalResource.ProvideValue(context);
             context.ProvideTargetProperty = null;
             verticalSetter.Value = verticalTheme;

@@ -189,7 +189,7 @@ namespace CompiledAvaloniaXaml
 			global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension themeResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("NoAutoHideScrollViewer");
 			// Set only around ProvideValue and cleared right after, so later markup extensions
 			// don't see a stale target property.
-			context.ProvideTargetProperty = XamlIlHelpers.oq();
+			context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
 			object theme = themeResource.ProvideValue(context);
 			context.ProvideTargetProperty = null;
 			setter.Value = theme;

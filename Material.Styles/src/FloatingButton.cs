@@ -78,7 +78,7 @@ namespace CompiledAvaloniaXaml {
                 // The target property is set only around the ProvideValue call and cleared right
                 // after, so no later extension sees a stale target. Every lookup below repeats
                 // this set, call, clear pattern.
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding = __dynamicresourceextension.ProvideValue(ctx1);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __.Value = binding;
@@ -95,7 +95,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __1 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension1 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryMidBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx2 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding1 = __dynamicresourceextension1.ProvideValue(ctx2);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __1.Value = binding1;
@@ -111,7 +111,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __2 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension2 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryMidForegroundBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx3 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding2 = __dynamicresourceextension2.ProvideValue(ctx3);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __2.Value = binding2;
@@ -157,7 +157,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension _4 = __compiledbindingextension;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension __staticresourceextension = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("BrushRoundConverter");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx4 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oz();
+                ctx.ProvideTargetProperty = XamlIlHelpers.BindingConverter;
                 // This is a static lookup, resolved once while the theme is built. It is the
                 // lookup in this method that reaches the deferred converter entry, so the
                 // converter object is created here.
@@ -168,7 +168,7 @@ namespace CompiledAvaloniaXaml {
                 _4.Converter = (global::Avalonia.Data.Converters.IValueConverter)converter;
                 ctx.PopParent();
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx5 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.CompiledBinding binding3 = __compiledbindingextension.ProvideValue(ctx5);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __3.Value = binding3;
@@ -430,7 +430,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __6 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension __staticresourceextension1 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("ButtonHoveredOpacity");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx6 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 // This is a static lookup, so the value is read once while the theme is built.
                 // Changing ButtonHoveredOpacity at runtime does not reach setters that already
                 // exist.
@@ -466,7 +466,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __7 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension __staticresourceextension2 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("ButtonHoveredOpacity");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx7 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 object opacity = __staticresourceextension2.ProvideValue(ctx7);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __7.Value = opacity;
@@ -576,7 +576,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __8 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryLightBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx8 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding4 = __dynamicresourceextension3.ProvideValue(ctx8);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __8.Value = binding4;
@@ -590,7 +590,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __9 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension4 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryLightBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx9 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding5 = __dynamicresourceextension4.ProvideValue(ctx9);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __9.Value = binding5;
@@ -604,7 +604,7 @@ namespace CompiledAvaloniaXaml {
                 // This foreground also becomes the hover colour through the binding on HoverColor.
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension5 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryLightForegroundBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx10 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding6 = __dynamicresourceextension5.ProvideValue(ctx10);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __10.Value = binding6;
@@ -626,7 +626,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __11 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension6 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryDarkBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx11 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding7 = __dynamicresourceextension6.ProvideValue(ctx11);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __11.Value = binding7;
@@ -640,7 +640,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __12 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension7 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryDarkBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx12 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding8 = __dynamicresourceextension7.ProvideValue(ctx12);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __12.Value = binding8;
@@ -653,7 +653,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __13 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension8 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialPrimaryDarkForegroundBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx13 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding9 = __dynamicresourceextension8.ProvideValue(ctx13);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __13.Value = binding9;
@@ -677,7 +677,7 @@ namespace CompiledAvaloniaXaml {
                 // the primary one.
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension9 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialSecondaryMidBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx14 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding10 = __dynamicresourceextension9.ProvideValue(ctx14);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __14.Value = binding10;
@@ -691,7 +691,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __15 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension10 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialSecondaryMidBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx15 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding11 = __dynamicresourceextension10.ProvideValue(ctx15);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __15.Value = binding11;
@@ -704,7 +704,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Styling.Setter __16 = __setter1;
                 global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension __dynamicresourceextension11 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MaterialSecondaryMidForegroundBrush");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx16 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 global::Avalonia.Data.BindingBase binding12 = __dynamicresourceextension11.ProvideValue(ctx16);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __16.Value = binding12;
@@ -730,7 +730,7 @@ namespace CompiledAvaloniaXaml {
                 // change to the resource does not reach this setter.
                 global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension __staticresourceextension3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("ButtonDisabledOpacity");
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> ctx17 = ctx;
-                ctx.ProvideTargetProperty = XamlIlHelpers.oq();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 object value1 = __staticresourceextension3.ProvideValue(ctx17);
                 ctx.ProvideTargetProperty = (global::Avalonia.AvaloniaProperty)(null);
                 __17.Value = value1;

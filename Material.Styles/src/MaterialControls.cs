@@ -217,7 +217,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var button = NewPart<RadioButton>(context, name);
                     context.PushParent(button);
-                    XamlDynamicSetters.ti(button, BindingPriority.Template, StaticResource(context, "MaterialCircleClockTimeFormatRadioButton", StyledElement.ThemeProperty));
+                    XamlDynamicSetters.SetTheme(button, BindingPriority.Template, StaticResource(context, "MaterialCircleClockTimeFormatRadioButton", StyledElement.ThemeProperty));
                     BindDynamicResource(context, button, ContentControl.ContentProperty, text);
                     context.PopParent();
                     timeFormat.Children.Add(button);

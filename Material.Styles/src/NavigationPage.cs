@@ -61,7 +61,7 @@ namespace CompiledAvaloniaXaml {
                 context.ProvideTargetProperty = ContentPresenter.ContentProperty;
                 var bottomCommandBarContent = bottomCommandBarBinding.ProvideValue(context);
                 context.ProvideTargetProperty = null;
-                XamlDynamicSetters.tm(bottomCommandBar, BindingPriority.LocalValue, bottomCommandBarContent);
+                XamlDynamicSetters.SetContent(bottomCommandBar, BindingPriority.LocalValue, bottomCommandBarContent);
                 context.PopParent();
                 ((ISupportInitialize)bottomCommandBar).EndInit();
 
@@ -134,7 +134,7 @@ namespace CompiledAvaloniaXaml {
                 context.ProvideTargetProperty = StyledElement.ThemeProperty;
                 var backButtonTheme = backButtonThemeResource.ProvideValue(context);
                 context.ProvideTargetProperty = null;
-                XamlDynamicSetters.ti(backButton, BindingPriority.LocalValue, backButtonTheme);
+                XamlDynamicSetters.SetTheme(backButton, BindingPriority.LocalValue, backButtonTheme);
                 backButton.SetValue<IBrush>(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(Color.FromUInt32(16777215)), BindingPriority.LocalValue);
                 var backButtonForegroundResource = new DynamicResourceExtension("MaterialBodyBrush");
                 context.ProvideTargetProperty = TemplatedControl.ForegroundProperty;
@@ -209,7 +209,7 @@ namespace CompiledAvaloniaXaml {
                 context.ProvideTargetProperty = ContentPresenter.ContentProperty;
                 var headerContent = headerBinding.ProvideValue(context);
                 context.ProvideTargetProperty = null;
-                XamlDynamicSetters.tm(header, BindingPriority.LocalValue, headerContent);
+                XamlDynamicSetters.SetContent(header, BindingPriority.LocalValue, headerContent);
                 var headerTemplateBinding = new CompiledBindingExtension(new CompiledBindingPathBuilder().TemplatedParent().Property(Page.CurrentPageProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor).Property(Page.HeaderTemplateProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor, true).Build()) {
                     FallbackValue = null
                 };
@@ -244,7 +244,7 @@ namespace CompiledAvaloniaXaml {
                 context.ProvideTargetProperty = ContentPresenter.ContentProperty;
                 var topCommandBarContent = topCommandBarBinding.ProvideValue(context);
                 context.ProvideTargetProperty = null;
-                XamlDynamicSetters.tm(topCommandBar, BindingPriority.LocalValue, topCommandBarContent);
+                XamlDynamicSetters.SetContent(topCommandBar, BindingPriority.LocalValue, topCommandBarContent);
                 context.PopParent();
                 ((ISupportInitialize)topCommandBar).EndInit();
                 context.PopParent();

@@ -49,7 +49,7 @@ namespace CompiledAvaloniaXaml
                 var inactiveStateBrush = new DynamicResourceExtension("MaterialPrimaryMidBrush");
                 // The target property is set only for the ProvideValue call and cleared straight
                 // after, so it does not leak into later lookups.
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 inactiveStateBackground.Value = inactiveStateBrush.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 context.PopParent();
@@ -68,7 +68,7 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(indicatorBackground);
                 indicatorBackground.Property = Border.BackgroundProperty;
                 var indicatorBrush = new DynamicResourceExtension("MaterialPrimaryMidBrush");
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 indicatorBackground.Value = indicatorBrush.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 context.PopParent();
@@ -131,7 +131,7 @@ namespace CompiledAvaloniaXaml
                 // The track and the fill share one disabled brush. The track still differs through
                 // its 0.38 opacity.
                 var disabledInactiveBrush = new DynamicResourceExtension("MaterialCheckBoxDisabledBrush");
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 disabledInactiveBackground.Value = disabledInactiveBrush.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 context.PopParent();
@@ -146,7 +146,7 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(disabledIndicatorBackground);
                 disabledIndicatorBackground.Property = Border.BackgroundProperty;
                 var disabledIndicatorBrush = new DynamicResourceExtension("MaterialCheckBoxDisabledBrush");
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 disabledIndicatorBackground.Value = disabledIndicatorBrush.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 context.PopParent();
@@ -208,7 +208,7 @@ namespace CompiledAvaloniaXaml
                 // A static resource is looked up once, when the theme is built, so later changes
                 // to that resource are not picked up.
                 var trackTheme = new StaticResourceExtension("MaterialSliderTrackBarV2");
-                context.ProvideTargetProperty = XamlIlHelpers.ou();
+                context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
                 object basedOn = trackTheme.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 // If the resource is not a ControlTheme, this cast throws InvalidCastException.

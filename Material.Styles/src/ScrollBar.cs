@@ -103,7 +103,7 @@ namespace CompiledAvaloniaXaml
                 XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context2 = context;
                 // The target property is set only for this ProvideValue call and cleared right
                 // after, so the next extension does not see a stale target.
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 object value = staticResourceExtension.ProvideValue(context2);
                 context.ProvideTargetProperty = null;
                 setter5.Value = value;
@@ -152,7 +152,7 @@ namespace CompiledAvaloniaXaml
                 staticResourceExtension = new Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension();
                 staticResourceExtension.ResourceKey = "ModernSimpleScrollArrowButton";
                 context2 = context;
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 value = staticResourceExtension.ProvideValue(context2);
                 context.ProvideTargetProperty = null;
                 setter5.Value = value;
@@ -260,7 +260,7 @@ namespace CompiledAvaloniaXaml
                 Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension dynamicResourceExtension = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension();
                 dynamicResourceExtension.ResourceKey = "ScrollBarThumbMinimumLength";
                 context2 = context;
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 value = dynamicResourceExtension.ProvideValue(context2);
                 context.ProvideTargetProperty = null;
                 setter5.Value = value;
@@ -425,7 +425,7 @@ namespace CompiledAvaloniaXaml
                 dynamicResourceExtension = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension();
                 dynamicResourceExtension.ResourceKey = "ScrollBarThumbMinimumLength";
                 context2 = context;
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 value = dynamicResourceExtension.ProvideValue(context2);
                 context.ProvideTargetProperty = null;
                 setter5.Value = value;
@@ -457,7 +457,7 @@ namespace CompiledAvaloniaXaml
                 staticResourceExtension = new Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension();
                 staticResourceExtension.ResourceKey = "ModernSimpleScrollArrowButton";
                 context2 = context;
-                context.ProvideTargetProperty = XamlIlHelpers.oq();
+                context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 value = staticResourceExtension.ProvideValue(context2);
                 context.ProvideTargetProperty = null;
                 setter5.Value = value;

@@ -262,7 +262,7 @@ namespace CompiledAvaloniaXaml
                                         // next markup extension does not see ThemeProperty as its
                                         // target.
                                         context.ProvideTargetProperty = null;
-                                        XamlDynamicSetters.ti(typedInstance_65_scope, priority_66, value_66);
+                                        XamlDynamicSetters.SetTheme(typedInstance_65_scope, priority_66, value_66);
                                         // This pops the page button pushed above. Because the pop
                                         // sits inside the block, each page button leaves the
                                         // parent stack exactly as the Track left it.
@@ -310,7 +310,7 @@ namespace CompiledAvaloniaXaml
                                         global::Avalonia.Data.BindingPriority priority_69 = global::Avalonia.Data.BindingPriority.Template;
                                         object value_69 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("ModernSimpleScrollLineButton").ProvideValue(context);
                                         context.ProvideTargetProperty = null;
-                                        XamlDynamicSetters.ti(typedInstance_67_scope, priority_69, value_69);
+                                        XamlDynamicSetters.SetTheme(typedInstance_67_scope, priority_69, value_69);
                                         context.PopParent();
 
 
@@ -354,7 +354,7 @@ namespace CompiledAvaloniaXaml
                                     // like the page buttons' key.
                                     object value_73 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("ModernSimpleScrollThumb").ProvideValue(context);
                                     context.ProvideTargetProperty = null;
-                                    XamlDynamicSetters.ti(typedInstance_72_scope, priority_73, value_73);
+                                    XamlDynamicSetters.SetTheme(typedInstance_72_scope, priority_73, value_73);
                                     // This pops the thumb. The Track, then the panel, then the
                                     // Border are popped after it, in reverse of the push order.
                                     context.PopParent();
@@ -606,7 +606,7 @@ namespace CompiledAvaloniaXaml
                     // Property TargetType
                     typedInstance_79_scope.TargetType = typeof(global::Avalonia.Controls.Primitives.ScrollBar);
                     // Property BasedOn
-                    context.ProvideTargetProperty = XamlIlHelpers.ou();
+                    context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
                     // Resolved once from the enclosing dictionaries. A missing key throws here, so
                     // MaterialScrollBar must be reachable when this theme is built.
                     object value_79 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("MaterialScrollBar").ProvideValue(context);

@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml
                 {
                     button.Focusable = false;
                     button.Content = content;
-                    XamlDynamicSetters.ti(button, BindingPriority.Template, StaticResource(context, "ModernSimpleScrollLineButton", StyledElement.ThemeProperty));
+                    XamlDynamicSetters.SetTheme(button, BindingPriority.Template, StaticResource(context, "ModernSimpleScrollLineButton", StyledElement.ThemeProperty));
                 }
                 track.DecreaseButton = decreaseButton;
                 track.IncreaseButton = increaseButton;
@@ -232,9 +232,9 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(new Panel());
                 // Before the thumb a full bar of the track theme; after it, its mirror, empty.
                 var before = new ProgressBar { Value = 100, VerticalAlignment = VerticalAlignment.Center };
-                XamlDynamicSetters.ti(before, BindingPriority.Template, StaticResource(context, "MaterialSliderTrackBarV2", StyledElement.ThemeProperty));
+                XamlDynamicSetters.SetTheme(before, BindingPriority.Template, StaticResource(context, "MaterialSliderTrackBarV2", StyledElement.ThemeProperty));
                 var after = new ProgressBar { Value = 0, VerticalAlignment = VerticalAlignment.Center };
-                XamlDynamicSetters.ti(after, BindingPriority.Template, StaticResource(context, "MaterialSliderTrackBarV2Mirror", StyledElement.ThemeProperty));
+                XamlDynamicSetters.SetTheme(after, BindingPriority.Template, StaticResource(context, "MaterialSliderTrackBarV2Mirror", StyledElement.ThemeProperty));
                 context.PopParent();
                 var track = BuildTrack(context, before, after);
                 context.IntermediateRoot = track;

@@ -44,7 +44,7 @@ namespace CompiledAvaloniaXaml
                 // The tab text takes its colour from the nearest TabControl. The indicator border
                 // uses the same binding, so both always share one colour.
                 var foregroundBinding = CreateTabControlForegroundBinding();
-                ctx.ProvideTargetProperty = XamlIlHelpers.GetFullName();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var foregroundValue = foregroundBinding.ProvideValue(ctx);
                 ctx.ProvideTargetProperty = null;
                 foregroundSetter.Value = foregroundValue;
@@ -197,7 +197,7 @@ namespace CompiledAvaloniaXaml
                 // A dynamic resource is looked up at runtime, so the setter follows later changes
                 // to that key, such as a theme switch.
                 var resource = new DynamicResourceExtension(resourceKey);
-                ctx.ProvideTargetProperty = XamlIlHelpers.GetFullName();
+                ctx.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var value = resource.ProvideValue(ctx);
                 ctx.ProvideTargetProperty = null;
                 setter.Value = value;

@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
             var setter = new Setter();
             context.PushParent(setter);
             setter.Property = property;
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             setter.Value = new DynamicResourceExtension(key).ProvideValue(context);
             context.ProvideTargetProperty = null;
             context.PopParent();
@@ -35,7 +35,7 @@ namespace CompiledAvaloniaXaml
             var setter = new Setter();
             context.PushParent(setter);
             setter.Property = property;
-            context.ProvideTargetProperty = XamlIlHelpers.oq();
+            context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
             setter.Value = new StaticResourceExtension(key).ProvideValue(context);
             context.ProvideTargetProperty = null;
             context.PopParent();
@@ -46,7 +46,7 @@ namespace CompiledAvaloniaXaml
         private static ControlTheme BasedOnTheme(XamlIlContext.Context<ResourceDictionary> context, Type targetType, string baseKey)
         {
             var theme = new ControlTheme { TargetType = targetType };
-            context.ProvideTargetProperty = XamlIlHelpers.ou();
+            context.ProvideTargetProperty = XamlIlHelpers.ControlThemeBasedOn;
             theme.BasedOn = (ControlTheme)new StaticResourceExtension(baseKey).ProvideValue(context)!;
             context.ProvideTargetProperty = null;
             return theme;

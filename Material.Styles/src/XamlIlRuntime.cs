@@ -153,27 +153,18 @@ namespace CompiledAvaloniaXaml
     /// </summary>
     internal static class XamlIlHelpers
     {
-        private static readonly IPropertyInfo SetterValue = new ClrPropertyInfo(nameof(Setter.Value),
+        /// <summary>Setter.Value.</summary>
+        public static readonly IPropertyInfo SetterValue = new ClrPropertyInfo(nameof(Setter.Value),
             target => ((Setter)target).Value, (target, value) => ((Setter)target).Value = value, typeof(object));
 
-        private static readonly IPropertyInfo ControlThemeBasedOn = new ClrPropertyInfo(nameof(ControlTheme.BasedOn),
+        /// <summary>ControlTheme.BasedOn.</summary>
+        public static readonly IPropertyInfo ControlThemeBasedOn = new ClrPropertyInfo(nameof(ControlTheme.BasedOn),
             target => ((ControlTheme)target).BasedOn, (target, value) => ((ControlTheme)target).BasedOn = (ControlTheme?)value, typeof(ControlTheme));
 
-        private static readonly IPropertyInfo BindingConverter = new ClrPropertyInfo(nameof(CompiledBindingExtension.Converter),
+        /// <summary>CompiledBindingExtension.Converter.</summary>
+        public static readonly IPropertyInfo BindingConverter = new ClrPropertyInfo(nameof(CompiledBindingExtension.Converter),
             target => ((CompiledBindingExtension)target).Converter,
             (target, value) => ((CompiledBindingExtension)target).Converter = (IValueConverter?)value, typeof(IValueConverter));
-
-        /// <summary>Setter.Value.</summary>
-        public static IPropertyInfo oq() => SetterValue;
-
-        /// <summary>Setter.Value, under the name TabItem's builders use.</summary>
-        public static IPropertyInfo GetFullName() => oq();
-
-        /// <summary>ControlTheme.BasedOn.</summary>
-        public static IPropertyInfo ou() => ControlThemeBasedOn;
-
-        /// <summary>CompiledBindingExtension.Converter.</summary>
-        public static IPropertyInfo oz() => BindingConverter;
     }
 
     /// <summary>
@@ -191,11 +182,11 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>StyledElement.Theme.</summary>
-        public static void ti(StyledElement target, BindingPriority priority, object? value) =>
+        public static void SetTheme(StyledElement target, BindingPriority priority, object? value) =>
             Apply(target, StyledElement.ThemeProperty, priority, value);
 
         /// <summary>ContentPresenter.Content.</summary>
-        public static void tm(ContentPresenter target, BindingPriority priority, object? value) =>
+        public static void SetContent(ContentPresenter target, BindingPriority priority, object? value) =>
             Apply(target, ContentPresenter.ContentProperty, priority, value);
     }
 }
