@@ -128,12 +128,12 @@ namespace CompiledAvaloniaXaml
                     throw new NotSupportedException();
             }
 
-            public static object Build_2(IServiceProvider serviceProvider) => new BrushRoundConverter();
+            public static object BuildBrushRoundConverter(IServiceProvider serviceProvider) => new BrushRoundConverter();
 
             /// <summary>
             /// The round surface with its depth, the hover indicator over it and the content.
             /// </summary>
-            public static object Build_3(IServiceProvider serviceProvider)
+            public static object BuildFloatingButtonTemplate(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var root = NewPart<Border>(context, "PART_ButtonRootBorder");
@@ -152,7 +152,7 @@ namespace CompiledAvaloniaXaml
                 return root;
             }
 
-            public static object Build_4(IServiceProvider serviceProvider) =>
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) =>
                 BuildTypeDefault(serviceProvider, typeof(FloatingButton), "MaterialFloatingButton");
         }
 
@@ -177,14 +177,14 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
-            public static object Build_1(IServiceProvider serviceProvider) =>
+            public static object BuildFlatToggleButtonTheme(IServiceProvider serviceProvider) =>
                 BuildToggleTheme(serviceProvider, (context, theme) =>
                 {
                     ButtonThemeBuilders.AddTransparentSetters(context, theme);
                     theme.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = Brushes.Transparent });
                 }, TemplatedControl.ForegroundProperty);
 
-            public static object Build_2(IServiceProvider serviceProvider) =>
+            public static object BuildOutlineToggleButtonTheme(IServiceProvider serviceProvider) =>
                 BuildToggleTheme(serviceProvider, (context, theme) =>
                 {
                     ButtonThemeBuilders.AddTransparentSetters(context, theme);
@@ -192,7 +192,7 @@ namespace CompiledAvaloniaXaml
                     theme.Add(ResourceSetter(context, TemplatedControl.BorderBrushProperty, "MaterialBodyLightBrush"));
                 }, TemplatedControl.ForegroundProperty, TemplatedControl.BorderBrushProperty);
 
-            public static object Build_3(IServiceProvider serviceProvider) =>
+            public static object BuildIconToggleButtonTheme(IServiceProvider serviceProvider) =>
                 BuildToggleTheme(serviceProvider, ButtonThemeBuilders.AddIconButtonSetters, TemplatedControl.ForegroundProperty);
         }
 
@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         private static class RadioButtonsClosure
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildRadioButtonTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, typeof(RadioButton), &BuildTemplate);

@@ -84,9 +84,9 @@ namespace CompiledAvaloniaXaml
                 var temp_18 = new Avalonia.Markup.Xaml.Templates.ControlTemplate();
                 var content = temp_18;
                 context.PushParent(content);
-                // The template content is built lazily through Build_7 each time the template is
-                // applied, not while the theme is built.
-                content.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Avalonia.Controls.Control>((nint)(delegate*<global::System.IServiceProvider, object>)&Build_7, context);
+                // The template content is built lazily through BuildFilledComboBoxTemplate each
+                // time the template is applied, not while the theme is built.
+                content.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Avalonia.Controls.Control>((nint)(delegate*<global::System.IServiceProvider, object>)&BuildFilledComboBoxTemplate, context);
                 context.PopParent();
                 temp_17.Value = (object)temp_18;
                 context.PopParent();

@@ -41,7 +41,7 @@ namespace CompiledAvaloniaXaml
             /// The filled ComboBox: the chosen item in a box, the placeholder floating over it,
             /// the underline, the arrow, and the popup holding the items.
             /// </summary>
-            public static object Build_7(IServiceProvider serviceProvider)
+            public static object BuildFilledComboBoxTemplate(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var root = SurfacePart(context, "PART_RootBorder");
@@ -96,9 +96,9 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>TabControlScroller: scrolls a tab strip sideways, its bar hidden.</summary>
-        private static class XamlClosure_13
+        private static class TabControlScrollerThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildTabControlScrollerTheme(IServiceProvider serviceProvider)
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(ScrollViewer), &BuildScrollViewerTemplate);
                 theme.Add(new Setter { Property = ScrollViewer.HorizontalScrollBarVisibilityProperty, Value = ScrollBarVisibility.Hidden });
@@ -143,13 +143,13 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private partial class XamlClosure_80
+        private partial class TabItemThemeBuilder
         {
             /// <summary>
             /// The TabItem: its header in the layout root, and the pipe that shows the indicator
             /// template, hidden until the selected style shows it.
             /// </summary>
-            public static object Build_10(IServiceProvider serviceProvider)
+            public static object BuildTabItemTemplate(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var root = NewPart<Border>(context, "PART_LayoutRoot");
@@ -171,10 +171,6 @@ namespace CompiledAvaloniaXaml
             }
 
             /// <summary>The pipe of a strip on the right or left: an upright bar.</summary>
-            public static object Build_12(IServiceProvider serviceProvider) => BuildUprightIndicator(serviceProvider);
-
-            public static object Build_13(IServiceProvider serviceProvider) => BuildUprightIndicator(serviceProvider);
-
             private static object BuildUprightIndicator(IServiceProvider serviceProvider)
             {
                 var border = (Border)BuildIndicatorBorder(serviceProvider);

@@ -113,10 +113,10 @@ namespace CompiledAvaloniaXaml
             // Only a factory is stored here. The closure runs on the first lookup of this key and
             // reuses __context with its service provider, so an error inside the entry shows up at
             // that lookup, not while this method runs.
-            __resources1.AddDeferred("MaterialBadge", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_1.Build_1), __context));
+            __resources1.AddDeferred("MaterialBadge", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildBadgeTheme), __context));
 // Avalonia looks up a type key to find a control's default theme, so this entry applies to every
 // Badge that sets no theme of its own. The string key above lets markup pick an entry by name.
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_1.Build_3), __context));;
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildDefaultTheme), __context));;
 
             // Popped only after the last AddDeferred call, since each factory is created against
             // the parent stack as it stands at that moment. This also keeps the pushes and pops
@@ -155,8 +155,8 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global:
             // AddDeferred calls.
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialBadged", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_2.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_2.Build_3), __context));;
+            __resources1.AddDeferred("MaterialBadged", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildBadgedTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -186,8 +186,8 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global
             global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialCard", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_3.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_3.Build_3), __context));;
+            __resources1.AddDeferred("MaterialCard", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildCardTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -212,7 +212,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
             __context.PushParent(__resources0);
             // A single entry, so there is no pre-sizing. With no string-keyed entry, this theme is
             // reachable only through the CircleClockPicker type.
-            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_4.Build_1), __context));;
+            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerThemeBuilder.BuildCircleClockPickerTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -241,8 +241,8 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
             global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialCircleClockPickerCell", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_5.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_5.Build_3), __context));;
+            __resources1.AddDeferred("MaterialCircleClockPickerCell", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildCircleClockPickerCellTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -273,9 +273,9 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPick
             // Three entries follow: two named and one keyed by the Clock type.
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
-            __resources1.AddDeferred("MaterialCircleClockTimeFormatRadioButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_1), __context));
-__resources1.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_2), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_6.Build_4), __context));;
+            __resources1.AddDeferred("MaterialCircleClockTimeFormatRadioButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildTimeFormatRadioButtonTheme), __context));
+__resources1.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildClockTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -304,8 +304,8 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global:
             global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialColorZone", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_7.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_7.Build_3), __context));;
+            __resources1.AddDeferred("MaterialColorZone", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildColorZoneTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -334,8 +334,8 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), glo
             global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialContentExpandControl", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_8.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_8.Build_3), __context));;
+            __resources1.AddDeferred("MaterialContentExpandControl", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildContentExpandControlTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -366,7 +366,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandCo
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
             __resources1.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildFloatingButtonTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.Build_4), __context));;
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -391,7 +391,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton)
             __context.PushParent(__resources0);
             // Same shape as the clock picker: one type-keyed entry and no named one, so
             // MaterialInternalIcon gets its default here and nothing can select it by name.
-            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_10.Build_1), __context));;
+            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialInternalIconThemeBuilder.BuildMaterialInternalIconTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -423,9 +423,9 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton)
             // MaterialUnderlineY.
             if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
-            __resources1.AddDeferred("MaterialUnderline", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_1), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderline), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_3), __context));
-__resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_11.Build_4), __context));;
+            __resources1.AddDeferred("MaterialUnderline", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderline), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildDefaultTheme), __context));
+__resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineYTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -459,12 +459,12 @@ __resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.Xaml
                 __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 6);
             // None of these six entries is built here. Each value is created on the first lookup
             // of its key, so a failure in one appears only when that key is first used.
-            __resources1.AddDeferred("EasingConstant", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_1), __context));
-__resources1.AddDeferred("LeftMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_2), __context));
-__resources1.AddDeferred("RightMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_3), __context));
-__resources1.AddDeferred("MarginCreator", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_4), __context));
-__resources1.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_5), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_12.Build_7), __context));;
+            __resources1.AddDeferred("EasingConstant", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildEasingConstant), __context));
+__resources1.AddDeferred("LeftMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildLeftMarginCreatorParam), __context));
+__resources1.AddDeferred("RightMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildRightMarginCreatorParam), __context));
+__resources1.AddDeferred("MarginCreator", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildMarginCreator), __context));
+__resources1.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildNavigationDrawerTheme), __context));
+__resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildDefaultTheme), __context));;
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
@@ -492,7 +492,7 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawe
             __context.PushParent(__resources0);
             // This file has only a string key and no type key, so it gives no control type a
             // default theme. The entry is found only by the name TabControlScroller.
-            __resources0.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&XamlClosure_13.Build_1), __context));
+            __resources0.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&TabControlScrollerThemeBuilder.BuildTabControlScrollerTheme), __context));
 
             __context.PopParent();
             if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {

@@ -34,9 +34,9 @@ namespace CompiledAvaloniaXaml
 				// step when entries change, though a mismatch only costs a resize.
 				resourceDictionary.EnsureCapacity(resourceDictionary.Count + 3);
 			}
-			AddDeferred(topDown, "FlatToggleButton", &ToggleButtonsClosure.Build_1, context);
-			AddDeferred(topDown, "OutlineToggleButton", &ToggleButtonsClosure.Build_2, context);
-			AddDeferred(topDown, "IconToggleButton", &ToggleButtonsClosure.Build_3, context);
+			AddDeferred(topDown, "FlatToggleButton", &ToggleButtonsClosure.BuildFlatToggleButtonTheme, context);
+			AddDeferred(topDown, "OutlineToggleButton", &ToggleButtonsClosure.BuildOutlineToggleButtonTheme, context);
+			AddDeferred(topDown, "IconToggleButton", &ToggleButtonsClosure.BuildIconToggleButtonTheme, context);
 			// Push and pop must stay paired so deferred builders see the same parent stack as at
 			// registration.
 			context.PopParent();
@@ -71,7 +71,7 @@ namespace CompiledAvaloniaXaml
 			global::Avalonia.Controls.ResourceDictionary topDown = dictionary;
 			context.PushParent(topDown);
 			// With only one entry there is nothing worth pre-sizing.
-			AddDeferred(topDown, "RadioButton", &RadioButtonsClosure.Build_1, context);
+			AddDeferred(topDown, "RadioButton", &RadioButtonsClosure.BuildRadioButtonTheme, context);
 			context.PopParent();
 			if ((object)dictionary is global::Avalonia.StyledElement element)
 			{
@@ -104,45 +104,45 @@ namespace CompiledAvaloniaXaml
 				resourceDictionary.EnsureCapacity(resourceDictionary.Count + 39);
 			}
 			// Each key is an older brush name kept so existing lookups still resolve.
-			AddDeferred(topDown, "PrimaryHueLightBrush", &BrushesNamesClosure.Build_1, context);
-			AddDeferred(topDown, "PrimaryHueLightForegroundBrush", &BrushesNamesClosure.Build_2, context);
-			AddDeferred(topDown, "PrimaryHueMidBrush", &BrushesNamesClosure.Build_3, context);
-			AddDeferred(topDown, "PrimaryHueMidForegroundBrush", &BrushesNamesClosure.Build_4, context);
-			AddDeferred(topDown, "PrimaryHueDarkBrush", &BrushesNamesClosure.Build_5, context);
-			AddDeferred(topDown, "PrimaryHueDarkForegroundBrush", &BrushesNamesClosure.Build_6, context);
-			AddDeferred(topDown, "SecondaryHueLightBrush", &BrushesNamesClosure.Build_7, context);
-			AddDeferred(topDown, "SecondaryHueLightForegroundBrush", &BrushesNamesClosure.Build_8, context);
-			AddDeferred(topDown, "SecondaryHueMidBrush", &BrushesNamesClosure.Build_9, context);
-			AddDeferred(topDown, "SecondaryHueDarkBrush", &BrushesNamesClosure.Build_10, context);
-			AddDeferred(topDown, "SecondaryHueDarkForegroundBrush", &BrushesNamesClosure.Build_11, context);
-			AddDeferred(topDown, "ValidationErrorBrush", &BrushesNamesClosure.Build_12, context);
-			AddDeferred(topDown, "MaterialDesignBackground", &BrushesNamesClosure.Build_13, context);
-			AddDeferred(topDown, "MaterialDesignPaper", &BrushesNamesClosure.Build_14, context);
-			AddDeferred(topDown, "MaterialDesignCardBackground", &BrushesNamesClosure.Build_15, context);
-			AddDeferred(topDown, "MaterialDesignToolBarBackground", &BrushesNamesClosure.Build_16, context);
-			AddDeferred(topDown, "MaterialDesignBody", &BrushesNamesClosure.Build_17, context);
-			AddDeferred(topDown, "MaterialDesignBodyLight", &BrushesNamesClosure.Build_18, context);
-			AddDeferred(topDown, "MaterialDesignColumnHeader", &BrushesNamesClosure.Build_19, context);
-			AddDeferred(topDown, "MaterialDesignCheckBoxOff", &BrushesNamesClosure.Build_20, context);
-			AddDeferred(topDown, "MaterialDesignCheckBoxDisabled", &BrushesNamesClosure.Build_21, context);
-			AddDeferred(topDown, "MaterialDesignTextBoxBorder", &BrushesNamesClosure.Build_22, context);
-			AddDeferred(topDown, "MaterialDesignDivider", &BrushesNamesClosure.Build_23, context);
-			AddDeferred(topDown, "MaterialDesignSelection", &BrushesNamesClosure.Build_24, context);
-			AddDeferred(topDown, "MaterialDesignToolForeground", &BrushesNamesClosure.Build_25, context);
-			AddDeferred(topDown, "MaterialDesignToolBackground", &BrushesNamesClosure.Build_26, context);
-			AddDeferred(topDown, "MaterialDesignFlatButtonClick", &BrushesNamesClosure.Build_27, context);
-			AddDeferred(topDown, "MaterialDesignFlatButtonRipple", &BrushesNamesClosure.Build_28, context);
-			AddDeferred(topDown, "MaterialDesignToolTipBackground", &BrushesNamesClosure.Build_29, context);
-			AddDeferred(topDown, "MaterialDesignChipBackground", &BrushesNamesClosure.Build_30, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarBackground", &BrushesNamesClosure.Build_31, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarMouseOver", &BrushesNamesClosure.Build_32, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarRipple", &BrushesNamesClosure.Build_33, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxBackground", &BrushesNamesClosure.Build_34, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxHoverBackground", &BrushesNamesClosure.Build_35, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxDisabledBackground", &BrushesNamesClosure.Build_36, context);
-			AddDeferred(topDown, "MaterialDesignTextAreaBorder", &BrushesNamesClosure.Build_37, context);
-			AddDeferred(topDown, "MaterialDesignTextAreaInactiveBorder", &BrushesNamesClosure.Build_38, context);
-			AddDeferred(topDown, "MaterialDesignDataGridRowHoverBackground", &BrushesNamesClosure.Build_39, context);
+			AddDeferred(topDown, "PrimaryHueLightBrush", &BrushesNamesClosure.BuildPrimaryHueLightBrush, context);
+			AddDeferred(topDown, "PrimaryHueLightForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueLightForegroundBrush, context);
+			AddDeferred(topDown, "PrimaryHueMidBrush", &BrushesNamesClosure.BuildPrimaryHueMidBrush, context);
+			AddDeferred(topDown, "PrimaryHueMidForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueMidForegroundBrush, context);
+			AddDeferred(topDown, "PrimaryHueDarkBrush", &BrushesNamesClosure.BuildPrimaryHueDarkBrush, context);
+			AddDeferred(topDown, "PrimaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueDarkForegroundBrush, context);
+			AddDeferred(topDown, "SecondaryHueLightBrush", &BrushesNamesClosure.BuildSecondaryHueLightBrush, context);
+			AddDeferred(topDown, "SecondaryHueLightForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueLightForegroundBrush, context);
+			AddDeferred(topDown, "SecondaryHueMidBrush", &BrushesNamesClosure.BuildSecondaryHueMidBrush, context);
+			AddDeferred(topDown, "SecondaryHueDarkBrush", &BrushesNamesClosure.BuildSecondaryHueDarkBrush, context);
+			AddDeferred(topDown, "SecondaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueDarkForegroundBrush, context);
+			AddDeferred(topDown, "ValidationErrorBrush", &BrushesNamesClosure.BuildValidationErrorBrush, context);
+			AddDeferred(topDown, "MaterialDesignBackground", &BrushesNamesClosure.BuildMaterialDesignBackground, context);
+			AddDeferred(topDown, "MaterialDesignPaper", &BrushesNamesClosure.BuildMaterialDesignPaper, context);
+			AddDeferred(topDown, "MaterialDesignCardBackground", &BrushesNamesClosure.BuildMaterialDesignCardBackground, context);
+			AddDeferred(topDown, "MaterialDesignToolBarBackground", &BrushesNamesClosure.BuildMaterialDesignToolBarBackground, context);
+			AddDeferred(topDown, "MaterialDesignBody", &BrushesNamesClosure.BuildMaterialDesignBody, context);
+			AddDeferred(topDown, "MaterialDesignBodyLight", &BrushesNamesClosure.BuildMaterialDesignBodyLight, context);
+			AddDeferred(topDown, "MaterialDesignColumnHeader", &BrushesNamesClosure.BuildMaterialDesignColumnHeader, context);
+			AddDeferred(topDown, "MaterialDesignCheckBoxOff", &BrushesNamesClosure.BuildMaterialDesignCheckBoxOff, context);
+			AddDeferred(topDown, "MaterialDesignCheckBoxDisabled", &BrushesNamesClosure.BuildMaterialDesignCheckBoxDisabled, context);
+			AddDeferred(topDown, "MaterialDesignTextBoxBorder", &BrushesNamesClosure.BuildMaterialDesignTextBoxBorder, context);
+			AddDeferred(topDown, "MaterialDesignDivider", &BrushesNamesClosure.BuildMaterialDesignDivider, context);
+			AddDeferred(topDown, "MaterialDesignSelection", &BrushesNamesClosure.BuildMaterialDesignSelection, context);
+			AddDeferred(topDown, "MaterialDesignToolForeground", &BrushesNamesClosure.BuildMaterialDesignToolForeground, context);
+			AddDeferred(topDown, "MaterialDesignToolBackground", &BrushesNamesClosure.BuildMaterialDesignToolBackground, context);
+			AddDeferred(topDown, "MaterialDesignFlatButtonClick", &BrushesNamesClosure.BuildMaterialDesignFlatButtonClick, context);
+			AddDeferred(topDown, "MaterialDesignFlatButtonRipple", &BrushesNamesClosure.BuildMaterialDesignFlatButtonRipple, context);
+			AddDeferred(topDown, "MaterialDesignToolTipBackground", &BrushesNamesClosure.BuildMaterialDesignToolTipBackground, context);
+			AddDeferred(topDown, "MaterialDesignChipBackground", &BrushesNamesClosure.BuildMaterialDesignChipBackground, context);
+			AddDeferred(topDown, "MaterialDesignSnackbarBackground", &BrushesNamesClosure.BuildMaterialDesignSnackbarBackground, context);
+			AddDeferred(topDown, "MaterialDesignSnackbarMouseOver", &BrushesNamesClosure.BuildMaterialDesignSnackbarMouseOver, context);
+			AddDeferred(topDown, "MaterialDesignSnackbarRipple", &BrushesNamesClosure.BuildMaterialDesignSnackbarRipple, context);
+			AddDeferred(topDown, "MaterialDesignTextFieldBoxBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxBackground, context);
+			AddDeferred(topDown, "MaterialDesignTextFieldBoxHoverBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxHoverBackground, context);
+			AddDeferred(topDown, "MaterialDesignTextFieldBoxDisabledBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxDisabledBackground, context);
+			AddDeferred(topDown, "MaterialDesignTextAreaBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaBorder, context);
+			AddDeferred(topDown, "MaterialDesignTextAreaInactiveBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaInactiveBorder, context);
+			AddDeferred(topDown, "MaterialDesignDataGridRowHoverBackground", &BrushesNamesClosure.BuildMaterialDesignDataGridRowHoverBackground, context);
 			context.PopParent();
 			if ((object)dictionary is global::Avalonia.StyledElement element)
 			{
@@ -173,7 +173,7 @@ namespace CompiledAvaloniaXaml
 			// parents' resources; moving this later makes that lookup fail.
 			global::Avalonia.Controls.ResourceDictionary resources = new global::Avalonia.Controls.ResourceDictionary();
 			context.PushParent(resources);
-			AddDeferred(resources, "NoAutoHideScrollViewer", &ScrollViewerClassesClosure.Build_1, context);
+			AddDeferred(resources, "NoAutoHideScrollViewer", &ScrollViewerClassesClosure.BuildNoAutoHideScrollViewerTheme, context);
 			context.PopParent();
 			topDown.Resources = resources;
 			global::Avalonia.Styling.Style item = new global::Avalonia.Styling.Style();

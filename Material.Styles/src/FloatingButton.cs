@@ -39,7 +39,7 @@ namespace CompiledAvaloniaXaml {
                 // The converter is registered as a deferred entry, so its object is built on
                 // lookup rather than while the theme is built. The hover-colour binding further
                 // down is what looks it up.
-                __resourcedictionary1.AddDeferred("BrushRoundConverter", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&Build_2), ctx));
+                __resourcedictionary1.AddDeferred("BrushRoundConverter", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BuildBrushRoundConverter), ctx));
                 ((global::System.Collections.Generic.IDictionary<object, object>)__resourcedictionary1).Add("ButtonHoveredOpacity", 0.12);
                 ((global::System.Collections.Generic.IDictionary<object, object>)__resourcedictionary1).Add("ButtonPressedOpacity", 0.26);
                 ((global::System.Collections.Generic.IDictionary<object, object>)__resourcedictionary1).Add("ButtonDisabledOpacity", 0.38);
@@ -215,7 +215,7 @@ namespace CompiledAvaloniaXaml {
                 // gets its own parts. The styles below find PART_ButtonRootBorder and
                 // PART_HoverIndicator by name and type. If either is not a Border with that name
                 // in the template, those styles match nothing.
-                __controltemplate1.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<global::Avalonia.Controls.Control>((nint)(delegate*<global::System.IServiceProvider, object>)(&Build_3), ctx);
+                __controltemplate1.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<global::Avalonia.Controls.Control>((nint)(delegate*<global::System.IServiceProvider, object>)(&BuildFloatingButtonTemplate), ctx);
                 ctx.PopParent();
                 __4.Value = __controltemplate;
                 ctx.PopParent();

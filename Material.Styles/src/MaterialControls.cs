@@ -53,9 +53,9 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>Badge: a small secondary-coloured pill.</summary>
-        private static class XamlClosure_1
+        private static class BadgeThemeBuilder
         {
-            public static object Build_1(IServiceProvider serviceProvider)
+            public static object BuildBadgeTheme(IServiceProvider serviceProvider)
             {
                 var theme = BuildSurfaceTheme(CreateContext(serviceProvider), typeof(Badge), "MaterialSecondaryMidBrush", "MaterialSecondaryMidForegroundBrush");
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(10) });
@@ -66,13 +66,13 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
-            public static object Build_3(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Badge), "MaterialBadge");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Badge), "MaterialBadge");
         }
 
         /// <summary>Badged: the content, and the badge at its top right while one is set.</summary>
-        private static class XamlClosure_2
+        private static class BadgedThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildBadgedTheme(IServiceProvider serviceProvider)
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(Badged), &BuildTemplate);
                 // The badge stands out over the content's corner.
@@ -96,13 +96,13 @@ namespace CompiledAvaloniaXaml
                 return root;
             }
 
-            public static object Build_3(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Badged), "MaterialBadged");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Badged), "MaterialBadged");
         }
 
         /// <summary>Card: a raised surface of the card background.</summary>
-        private static class XamlClosure_3
+        private static class CardThemeBuilder
         {
-            public static object Build_1(IServiceProvider serviceProvider)
+            public static object BuildCardTheme(IServiceProvider serviceProvider)
             {
                 var theme = BuildSurfaceTheme(CreateContext(serviceProvider), typeof(Card), "MaterialCardBackgroundBrush", "MaterialBodyBrush");
                 theme.Add(new Setter { Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4) });
@@ -113,13 +113,13 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
-            public static object Build_3(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Card), "MaterialCard");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Card), "MaterialCard");
         }
 
         /// <summary>CircleClockPicker: the round clock face.</summary>
-        private static class XamlClosure_4
+        private static class CircleClockPickerThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildCircleClockPickerTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, typeof(CircleClockPicker), &BuildTemplate);
@@ -142,9 +142,9 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>CircleClockPickerCell: a round cell tinted under the pointer.</summary>
-        private static class XamlClosure_5
+        private static class CircleClockPickerCellThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildCircleClockPickerCellTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, typeof(CircleClockPickerCell), &BuildTemplate);
@@ -174,15 +174,15 @@ namespace CompiledAvaloniaXaml
                 return root;
             }
 
-            public static object Build_3(IServiceProvider serviceProvider) =>
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) =>
                 BuildTypeDefault(serviceProvider, typeof(CircleClockPickerCell), "MaterialCircleClockPickerCell");
         }
 
         /// <summary>Clock: the clock face and the AM and PM buttons beside it.</summary>
-        private static class XamlClosure_6
+        private static class ClockThemeBuilder
         {
             /// <summary>The AM and PM buttons: text that turns primary when checked.</summary>
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildTimeFormatRadioButtonTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, typeof(RadioButton), &BuildSurfaceTemplate);
@@ -200,7 +200,7 @@ namespace CompiledAvaloniaXaml
                 return theme;
             }
 
-            public static unsafe object Build_2(IServiceProvider serviceProvider)
+            public static unsafe object BuildClockTheme(IServiceProvider serviceProvider)
             {
                 return TemplatedTheme(CreateContext(serviceProvider), typeof(Clock), &BuildTemplate);
             }
@@ -228,22 +228,22 @@ namespace CompiledAvaloniaXaml
                 return root;
             }
 
-            public static object Build_4(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Clock), "MaterialCircleClock");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(Clock), "MaterialCircleClock");
         }
 
         /// <summary>ColorZone: a surface of the primary colour.</summary>
-        private static class XamlClosure_7
+        private static class ColorZoneThemeBuilder
         {
-            public static object Build_1(IServiceProvider serviceProvider) =>
+            public static object BuildColorZoneTheme(IServiceProvider serviceProvider) =>
                 BuildSurfaceTheme(CreateContext(serviceProvider), typeof(ColorZone), "MaterialPrimaryMidBrush", "MaterialPrimaryMidForegroundBrush");
 
-            public static object Build_3(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(ColorZone), "MaterialColorZone");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(ColorZone), "MaterialColorZone");
         }
 
         /// <summary>ContentExpandControl: its content, clipped to its bounds.</summary>
-        private static class XamlClosure_8
+        private static class ContentExpandControlThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildContentExpandControlTheme(IServiceProvider serviceProvider)
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(ContentExpandControl), &BuildTemplate);
                 theme.Add(new Setter { Property = Visual.ClipToBoundsProperty, Value = true });
@@ -259,7 +259,7 @@ namespace CompiledAvaloniaXaml
                 return presenter;
             }
 
-            public static object Build_3(IServiceProvider serviceProvider) =>
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) =>
                 BuildTypeDefault(serviceProvider, typeof(ContentExpandControl), "MaterialContentExpandControl");
         }
 
@@ -267,7 +267,7 @@ namespace CompiledAvaloniaXaml
         /// MaterialUnderline: a thin divider line (Background), and over it a thicker line
         /// (BorderBrush) while IsActive. The Y theme stands the same lines upright.
         /// </summary>
-        private static class XamlClosure_11
+        private static class MaterialUnderlineThemeBuilder
         {
             private static unsafe ControlTheme BuildUnderlineTheme(IServiceProvider serviceProvider, bool upright)
             {
@@ -299,18 +299,18 @@ namespace CompiledAvaloniaXaml
                 return root;
             }
 
-            public static object Build_1(IServiceProvider serviceProvider) => BuildUnderlineTheme(serviceProvider, false);
+            public static object BuildMaterialUnderlineTheme(IServiceProvider serviceProvider) => BuildUnderlineTheme(serviceProvider, false);
 
-            public static object Build_3(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(MaterialUnderline), "MaterialUnderline");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(MaterialUnderline), "MaterialUnderline");
 
-            public static object Build_4(IServiceProvider serviceProvider) => BuildUnderlineTheme(serviceProvider, true);
+            public static object BuildMaterialUnderlineYTheme(IServiceProvider serviceProvider) => BuildUnderlineTheme(serviceProvider, true);
         }
 
         /// <summary>
         /// NavigationDrawer: the content, with a drawer pane at each side that slides in while
         /// its side is opened.
         /// </summary>
-        private static class XamlClosure_12
+        private static class NavigationDrawerThemeBuilder
         {
             /// <summary>
             /// A drawer's margin from its width, whether it is opened and its side: none while
@@ -327,15 +327,15 @@ namespace CompiledAvaloniaXaml
                 }
             }
 
-            public static object Build_1(IServiceProvider serviceProvider) => new CubicEaseOut();
+            public static object BuildEasingConstant(IServiceProvider serviceProvider) => new CubicEaseOut();
 
-            public static object Build_2(IServiceProvider serviceProvider) => Dock.Left;
+            public static object BuildLeftMarginCreatorParam(IServiceProvider serviceProvider) => Dock.Left;
 
-            public static object Build_3(IServiceProvider serviceProvider) => Dock.Right;
+            public static object BuildRightMarginCreatorParam(IServiceProvider serviceProvider) => Dock.Right;
 
-            public static object Build_4(IServiceProvider serviceProvider) => new MarginCreator();
+            public static object BuildMarginCreator(IServiceProvider serviceProvider) => new MarginCreator();
 
-            public static unsafe object Build_5(IServiceProvider serviceProvider)
+            public static unsafe object BuildNavigationDrawerTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = TemplatedTheme(context, typeof(NavigationDrawer), &BuildTemplate);
@@ -399,7 +399,7 @@ namespace CompiledAvaloniaXaml
                 return drawer;
             }
 
-            public static object Build_7(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(NavigationDrawer), "MaterialNavigationDrawer");
+            public static object BuildDefaultTheme(IServiceProvider serviceProvider) => BuildTypeDefault(serviceProvider, typeof(NavigationDrawer), "MaterialNavigationDrawer");
         }
     }
 }

@@ -88,7 +88,7 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "MaterialButtonBase", &ButtonThemeBuilders.BuildButtonBaseTheme, context);
             AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildHoverTheme, context);
             AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildVariantTheme, context);
-            AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.Build_1, context);
+            AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.BuildFlatToggleButtonTheme, context);
             AddDeferred(resources, "ModernSimpleScrollArrowButton", &ScrollBarPartBuilders.BuildArrowButtonTheme, context);
             AddDeferred(resources, "ModernSimpleScrollLineButton", &ScrollBarPartBuilders.BuildLineButtonTheme, context);
             AddDeferred(resources, "ModernSimpleScrollThumb", &ScrollBarPartBuilders.BuildThumbTheme, context);
@@ -103,8 +103,8 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "MaterialDiscreteSliderV2", &SliderThemeBuilders.BuildDiscreteSliderV2Theme, context);
             AddDeferred(resources, "MaterialComboBox", &ComboBoxThemeBuilder.BuildMaterialComboBox, context);
             AddDeferred(resources, typeof(ComboBox), &ComboBoxThemeBuilder.BuildComboBoxTheme, context);
-            XamlClosure_80.AddTabbedPageResources(resources);
-            AddDeferred(resources, typeof(TabItem), &XamlClosure_80.BuildTabItemTheme, context);
+            TabItemThemeBuilder.AddTabbedPageResources(resources);
+            AddDeferred(resources, typeof(TabItem), &TabItemThemeBuilder.BuildTabItemTheme, context);
             AddDeferred(resources, "ScrollableTabControl", &TabControlThemeBuilders.BuildScrollableTabControl, context);
             AddDeferred(resources, "MiddleSeparator", &SeparatorThemeBuilders.BuildMiddleSeparator, context);
             AddDeferred(resources, "VerticalSeparator", &SeparatorThemeBuilders.BuildVerticalSeparator, context);

@@ -80,7 +80,7 @@ namespace CompiledAvaloniaXaml
         private static class ScrollViewerClassesClosure
         {
             /// <summary>A ScrollViewer whose bars stay out, never hiding themselves.</summary>
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildNoAutoHideScrollViewerTheme(IServiceProvider serviceProvider)
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(ScrollViewer), &BuildScrollViewerTemplate);
                 theme.Add(new Setter { Property = ScrollViewer.AllowAutoHideProperty, Value = false });

@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
 {
     public partial class ComboBoxThemes
     {
-        private partial class XamlClosure_80
+        private partial class TabItemThemeBuilder
         {
             /// <summary>
             /// Builds the ControlTheme for TabItem. Later styles win over earlier ones when both
@@ -67,7 +67,7 @@ namespace CompiledAvaloniaXaml
                 ctx.PushParent(controlTemplate);
                 // Template content is built through a deferred factory, so each templated TabItem
                 // gets its own fresh tree rather than a shared one.
-                controlTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)(delegate*<IServiceProvider, object>)&Build_10, ctx);
+                controlTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)(delegate*<IServiceProvider, object>)&BuildTabItemTemplate, ctx);
                 ctx.PopParent();
                 templateSetter.Value = controlTemplate;
                 ctx.PopParent();
@@ -107,7 +107,7 @@ namespace CompiledAvaloniaXaml
                 var rightStyle = new Style();
                 ctx.PushParent(rightStyle);
                 rightStyle.Selector = PlacementSelector(Dock.Right);
-                AddIndicatorTemplateSetter(ctx, rightStyle, (nint)(delegate*<IServiceProvider, object>)&Build_12);
+                AddIndicatorTemplateSetter(ctx, rightStyle, (nint)(delegate*<IServiceProvider, object>)&BuildUprightIndicator);
                 ctx.PopParent();
                 theme.Add(rightStyle);
 
@@ -121,7 +121,7 @@ namespace CompiledAvaloniaXaml
                 var leftStyle = new Style();
                 ctx.PushParent(leftStyle);
                 leftStyle.Selector = PlacementSelector(Dock.Left);
-                AddIndicatorTemplateSetter(ctx, leftStyle, (nint)(delegate*<IServiceProvider, object>)&Build_13);
+                AddIndicatorTemplateSetter(ctx, leftStyle, (nint)(delegate*<IServiceProvider, object>)&BuildUprightIndicator);
                 ctx.PopParent();
                 theme.Add(leftStyle);
 

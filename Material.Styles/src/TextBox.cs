@@ -405,9 +405,9 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>MaterialInternalIcon: its kind's geometry, filled with its foreground.</summary>
-        private static class XamlClosure_10
+        private static class MaterialInternalIconThemeBuilder
         {
-            public static unsafe object Build_1(IServiceProvider serviceProvider)
+            public static unsafe object BuildMaterialInternalIconTheme(IServiceProvider serviceProvider)
             {
                 var theme = TemplatedTheme(CreateContext(serviceProvider), typeof(MaterialInternalIcon), &BuildTemplate);
                 theme.Add(new Setter { Property = Layoutable.WidthProperty, Value = 24d });
