@@ -23,7 +23,7 @@ namespace CompiledAvaloniaXaml
             /// Builds the outlined button theme: a transparent fill, a one-unit border and a
             /// primary-coloured border and text, with accent, light, dark and disabled variants.
             /// </summary>
-            public static object BuildVariantTheme(IServiceProvider serviceProvider)
+            public static object BuildOutlineButtonTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = new ControlTheme();
@@ -125,7 +125,7 @@ namespace CompiledAvaloniaXaml
             /// accent and disabled text colours. Hover and click feedback come from the
             /// ButtonAssist properties.
             /// </summary>
-            public static object BuildHoverTheme(IServiceProvider serviceProvider)
+            public static object BuildFlatButtonTheme(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 var theme = new ControlTheme();

@@ -136,8 +136,8 @@ namespace CompiledAvaloniaXaml
             resources.EnsureCapacity(resources.Count + 3);
             // The builder runs only when the key is first resolved, not here. It receives this
             // context, so it resolves with this file's settings.
-            resources.AddDeferred("OutlineButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildVariantTheme, context));
-            resources.AddDeferred("FlatButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildHoverTheme, context));
+            resources.AddDeferred("OutlineButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildOutlineButtonTheme, context));
+            resources.AddDeferred("FlatButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildFlatButtonTheme, context));
             resources.AddDeferred("IconButton", XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<IServiceProvider, object>)&ButtonThemeBuilders.BuildIconButtonTheme, context));
             context.PopParent();
             // Assigning Resources replaces any dictionary the caller's Styles already held. These

@@ -86,8 +86,8 @@ namespace CompiledAvaloniaXaml
             AddDeferred(resources, "Headline1TextBlock", &TypeScaleBuilders.BuildHeadline1, context);
             AddDeferred(resources, "LinkTextBlock", &TypeScaleBuilders.BuildLink, context);
             AddDeferred(resources, "MaterialButtonBase", &ButtonThemeBuilders.BuildButtonBaseTheme, context);
-            AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildHoverTheme, context);
-            AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildVariantTheme, context);
+            AddDeferred(resources, "MaterialFlatButton", &ButtonThemeBuilders.BuildFlatButtonTheme, context);
+            AddDeferred(resources, "MaterialOutlineButton", &ButtonThemeBuilders.BuildOutlineButtonTheme, context);
             AddDeferred(resources, "MaterialFlatToggleButton", &ToggleButtonsClosure.BuildFlatToggleButtonTheme, context);
             AddDeferred(resources, "ModernSimpleScrollArrowButton", &ScrollBarPartBuilders.BuildArrowButtonTheme, context);
             AddDeferred(resources, "ModernSimpleScrollLineButton", &ScrollBarPartBuilders.BuildLineButtonTheme, context);
