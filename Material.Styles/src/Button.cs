@@ -6,6 +6,7 @@ using Avalonia.Data;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindings;
+using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
 using Material.Styles.Assists;
@@ -16,9 +17,6 @@ namespace CompiledAvaloniaXaml
     {
         private partial class ButtonThemeBuilders
         {
-            // #00FFFFFF: fully transparent white.
-            private const uint TransparentColor = 0x00FFFFFFu;
-
             /// <summary>
             /// Builds the outlined button theme: a transparent fill, a one-unit border and a
             /// primary-coloured border and text, with accent, light, dark and disabled variants.
@@ -57,7 +55,7 @@ namespace CompiledAvaloniaXaml
                 theme.BasedOn = (ControlTheme)basedOn;
                 theme.TargetType = typeof(Button);
 
-                theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 // A one-unit outline on all four sides gives the button its only visible edge,
                 // since the fill is transparent.
                 theme.Add(new Setter { Property = TemplatedControl.BorderThicknessProperty, Value = new Thickness(1, 1, 1, 1) });
@@ -76,7 +74,7 @@ namespace CompiledAvaloniaXaml
                 // itself, while "accent", "light" and "dark" are classes the user adds. All are
                 // nested under this theme, so they match only the button using it.
                 accentStyle.Selector = Selectors.Class(Selectors.Nesting(null), "accent");
-                accentStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                accentStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 accentStyle.Add(CreateResourceSetter(TemplatedControl.BorderBrushProperty, "MaterialSecondaryMidBrush"));
                 accentStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialSecondaryMidBrush"));
                 context.PopParent();
@@ -86,7 +84,7 @@ namespace CompiledAvaloniaXaml
                 var lightStyle = new Style();
                 context.PushParent(lightStyle);
                 lightStyle.Selector = Selectors.Class(Selectors.Nesting(null), "light");
-                lightStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                lightStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 lightStyle.Add(CreateResourceSetter(TemplatedControl.BorderBrushProperty, "MaterialPrimaryLightBrush"));
                 lightStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialPrimaryLightBrush"));
                 context.PopParent();
@@ -96,7 +94,7 @@ namespace CompiledAvaloniaXaml
                 var darkStyle = new Style();
                 context.PushParent(darkStyle);
                 darkStyle.Selector = Selectors.Class(Selectors.Nesting(null), "dark");
-                darkStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                darkStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 darkStyle.Add(CreateResourceSetter(TemplatedControl.BorderBrushProperty, "MaterialPrimaryDarkBrush"));
                 darkStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialPrimaryDarkBrush"));
                 context.PopParent();
@@ -108,7 +106,7 @@ namespace CompiledAvaloniaXaml
                 // Added last so that, when a button is both disabled and carries a colour class,
                 // these setters win over the earlier ones.
                 disabledStyle.Selector = Selectors.Class(Selectors.Nesting(null), ":disabled");
-                disabledStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                disabledStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 disabledStyle.Add(CreateResourceSetter(TemplatedControl.BorderBrushProperty, "MaterialBodyBrush"));
                 disabledStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialBodyBrush"));
                 context.PopParent();
@@ -157,8 +155,8 @@ namespace CompiledAvaloniaXaml
                 // keeps it in the middle.
                 theme.Add(new Setter { Property = ContentControl.HorizontalContentAlignmentProperty, Value = HorizontalAlignment.Center });
                 theme.Add(new Setter { Property = ContentControl.VerticalContentAlignmentProperty, Value = VerticalAlignment.Center });
-                theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
-                theme.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                theme.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
+                theme.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 theme.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = new Thickness(16, 6, 16, 6) });
                 theme.Add(new Setter { Property = ShadowAssist.ShadowDepthProperty, Value = ShadowDepth.Depth0 });
                 // The hover colour is a dynamic resource, so it follows theme changes like the
@@ -184,8 +182,8 @@ namespace CompiledAvaloniaXaml
                 var primaryStyle = new Style();
                 context.PushParent(primaryStyle);
                 primaryStyle.Selector = Selectors.Class(Selectors.Nesting(null), "primary");
-                primaryStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
-                primaryStyle.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                primaryStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
+                primaryStyle.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 primaryStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialPrimaryMidBrush"));
                 context.PopParent();
                 theme.Add(primaryStyle);
@@ -194,8 +192,8 @@ namespace CompiledAvaloniaXaml
                 var accentStyle = new Style();
                 context.PushParent(accentStyle);
                 accentStyle.Selector = Selectors.Class(Selectors.Nesting(null), "accent");
-                accentStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
-                accentStyle.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                accentStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
+                accentStyle.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 accentStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialSecondaryMidBrush"));
                 context.PopParent();
                 theme.Add(accentStyle);
@@ -206,7 +204,7 @@ namespace CompiledAvaloniaXaml
                 // Added last so a disabled primary or accent button still takes the body-brush
                 // colours.
                 disabledStyle.Selector = Selectors.Class(Selectors.Nesting(null), ":disabled");
-                disabledStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(TransparentColor) });
+                disabledStyle.Add(new Setter { Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent) });
                 disabledStyle.Add(CreateResourceSetter(TemplatedControl.BorderBrushProperty, "MaterialBodyBrush"));
                 disabledStyle.Add(CreateResourceSetter(TemplatedControl.ForegroundProperty, "MaterialBodyBrush"));
                 context.PopParent();

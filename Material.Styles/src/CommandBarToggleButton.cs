@@ -22,10 +22,10 @@ public partial class ComboBoxThemes
         {
             var theme = new ControlTheme();
             theme.TargetType = typeof(CommandBarToggleButton);
-            // The colour value has a zero alpha byte, so the background is fully transparent. Hit
-            // testing still sees a brush, so the whole button area takes pointer input.
-            theme.Add(new Setter{Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(16777215u)});
-            theme.Add(new Setter{Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(16777215u)});
+            // The background is transparent, not null: hit testing still sees a brush, so the
+            // whole button area takes pointer input.
+            theme.Add(new Setter{Property = TemplatedControl.BackgroundProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent)});
+            theme.Add(new Setter{Property = TemplatedControl.BorderBrushProperty, Value = new ImmutableSolidColorBrush(Colors.Transparent)});
             theme.Add(new Setter{Property = TemplatedControl.BorderThicknessProperty, Value = new Thickness(0d, 0d, 0d, 0d)});
             theme.Add(new Setter{Property = TemplatedControl.CornerRadiusProperty, Value = new CornerRadius(4d, 4d, 4d, 4d)});
             theme.Add(new Setter{Property = TemplatedControl.ForegroundProperty, Value = DynamicResource(serviceProvider, "MaterialBodyBrush")});
@@ -44,8 +44,8 @@ public partial class ComboBoxThemes
             template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>((nint)templateBuilder, serviceProvider);
             theme.Add(new Setter{Property = TemplatedControl.TemplateProperty, Value = template});
 
-            // Fades the state layer's opacity over 1,500,000 ticks, which is 150 ms. Every hover,
-            // press, focus and checked change below animates rather than jumps.
+            // Fades the state layer's opacity over 150 ms. Every hover, press, focus and checked
+            // change below animates rather than jumps.
             theme.Add(new Style{Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Nesting(null)), typeof(Border)), "PART_StateLayer"), Setters =
             {
                 new Setter{Property = Animatable.TransitionsProperty, Value = new Transitions
@@ -53,7 +53,7 @@ public partial class ComboBoxThemes
                     new DoubleTransition
                     {
                         Property = Visual.OpacityProperty,
-                        Duration = TimeSpan.FromTicks(1500000L),
+                        Duration = TimeSpan.FromMilliseconds(150),
                     },
                 }}}});
             // Hover, press and focus only change the overlay layer's opacity. They never change

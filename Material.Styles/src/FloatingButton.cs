@@ -175,10 +175,10 @@ namespace CompiledAvaloniaXaml {
                 ctx.PopParent();
                 _3.Add((global::Avalonia.Styling.SetterBase)__setter4);
                 __ctheme1.Add((global::Avalonia.Styling.SetterBase)new global::Avalonia.Styling.Setter {
-                    // The click feedback is a fixed opaque black in ARGB, with alpha FF. Unlike
-                    // the hover colour, it does not follow the Light, Dark or Accent classes.
+                    // The click feedback is a fixed opaque black. Unlike the hover colour, it does
+                    // not follow the Light, Dark or Accent classes.
                     Property = (global::Avalonia.AvaloniaProperty)global::Material.Styles.Assists.ButtonAssist.ClickFeedbackColorProperty,
-                    Value = (object)new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(0xFF000000u)
+                    Value = (object)new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(global::Avalonia.Media.Colors.Black)
                 });
                 __ctheme1.Add((global::Avalonia.Styling.SetterBase)new global::Avalonia.Styling.Setter {
                     // Weight and size are set through the inherited TextBlock properties, so they
@@ -229,9 +229,9 @@ namespace CompiledAvaloniaXaml {
                 global::System.Collections.Generic.IList<global::Avalonia.Animation.IAnimation> _7 = ((global::Avalonia.Styling.Style)__style).Animations;
                 global::Avalonia.Animation.Animation __animation = new global::Avalonia.Animation.Animation();
                 global::Avalonia.Animation.Animation __animation1 = __animation;
-                // 10,000 ticks of 100 ns make 1 ms. FillMode.Both holds the 0% values before the
-                // run and the 100% values after it, so the border stays at 1 once the run ends.
-                __animation1.Duration = global::System.TimeSpan.FromTicks((global::System.Int64)10000);
+                // FillMode.Both holds the 0% values before the run and the 100% values after it,
+                // so the border stays at 1 once the run ends.
+                __animation1.Duration = global::System.TimeSpan.FromMilliseconds(1);
                 __animation1.FillMode = global::Avalonia.Animation.FillMode.Both;
                 // Easing names are parsed from strings while the theme is built, so a misspelt
                 // name shows up only then.
@@ -286,9 +286,8 @@ namespace CompiledAvaloniaXaml {
                 global::System.Collections.Generic.IList<global::Avalonia.Animation.IAnimation> _9 = ((global::Avalonia.Styling.Style)__style1).Animations;
                 global::Avalonia.Animation.Animation __animation3 = new global::Avalonia.Animation.Animation();
                 global::Avalonia.Animation.Animation __animation4 = __animation3;
-                // 5,000,000 ticks make 500 ms. The quartic ease-in-out puts most of the change in
-                // the middle of that span.
-                __animation4.Duration = global::System.TimeSpan.FromTicks((global::System.Int64)5000000);
+                // The quartic ease-in-out puts most of the change in the middle of the 500 ms.
+                __animation4.Duration = global::System.TimeSpan.FromMilliseconds(500);
                 __animation4.FillMode = global::Avalonia.Animation.FillMode.Both;
                 __animation4.Easing = global::Avalonia.Animation.Easings.Easing.Parse("QuarticEaseInOut");
                 global::Avalonia.Animation.Animation __animation5 = __animation4;
@@ -343,9 +342,9 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Animation.Transitions __transitions1 = __transitions;
                 global::Avalonia.Animation.DoubleTransition __doubletransition = new global::Avalonia.Animation.DoubleTransition();
                 global::Avalonia.Animation.DoubleTransition __doubletransition1 = __doubletransition;
-                // 2,500,000 ticks make 250 ms, linear. Example: when the pointer enters, opacity
-                // goes from 0 to 0.12 over 250 ms, about 0.048 for every 100 ms.
-                __doubletransition1.Duration = global::System.TimeSpan.FromTicks((global::System.Int64)2500000);
+                // Linear: when the pointer enters, opacity goes from 0 to 0.12 over 250 ms, about
+                // 0.048 for every 100 ms.
+                __doubletransition1.Duration = global::System.TimeSpan.FromMilliseconds(250);
                 __doubletransition1.Property = global::Avalonia.Visual.OpacityProperty;
                 __doubletransition1.Easing = global::Avalonia.Animation.Easings.Easing.Parse("LinearEasing");
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)__transitions1).Add(__doubletransition1);

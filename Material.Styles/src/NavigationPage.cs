@@ -135,7 +135,7 @@ namespace CompiledAvaloniaXaml {
                 var backButtonTheme = backButtonThemeResource.ProvideValue(context);
                 context.ProvideTargetProperty = null;
                 XamlDynamicSetters.SetTheme(backButton, BindingPriority.LocalValue, backButtonTheme);
-                backButton.SetValue<IBrush>(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(Color.FromUInt32(16777215)), BindingPriority.LocalValue);
+                backButton.SetValue<IBrush>(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.LocalValue);
                 var backButtonForegroundResource = new DynamicResourceExtension("MaterialBodyBrush");
                 context.ProvideTargetProperty = TemplatedControl.ForegroundProperty;
                 var backButtonForeground = backButtonForegroundResource.ProvideValue(context);
@@ -150,7 +150,7 @@ namespace CompiledAvaloniaXaml {
                 ((ISupportInitialize)backButtonPanel).BeginInit();
                 backButton.Content = backButtonPanel;
                 context.PushParent(backButtonPanel);
-                backButtonPanel.SetValue<IBrush>(Panel.BackgroundProperty, new ImmutableSolidColorBrush(Color.FromUInt32(16777215)), BindingPriority.LocalValue);
+                backButtonPanel.SetValue<IBrush>(Panel.BackgroundProperty, new ImmutableSolidColorBrush(Colors.Transparent), BindingPriority.LocalValue);
 
                 var backButtonDefaultIcon = new Path();
                 ((ISupportInitialize)backButtonDefaultIcon).BeginInit();

@@ -127,8 +127,7 @@ namespace CompiledAvaloniaXaml
                 Avalonia.Animation.DoubleTransition doubleTransition = new Avalonia.Animation.DoubleTransition();
                 doubleTransition.Property = global::Avalonia.Visual.OpacityProperty;
                 doubleTransition.Easing = global::Avalonia.Animation.Easings.Easing.Parse("CircularEaseOut");
-                // 1,000,000 ticks of 100 ns each is 100 ms.
-                doubleTransition.Duration = global::System.TimeSpan.FromTicks(1000000L);
+                doubleTransition.Duration = global::System.TimeSpan.FromMilliseconds(100);
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)transitions2).Add((ITransition)doubleTransition);
                 setter7.Value = transitions;
                 ((StyleBase)style5).Add((SetterBase)setter6);
@@ -173,7 +172,7 @@ namespace CompiledAvaloniaXaml
                 doubleTransition = new Avalonia.Animation.DoubleTransition();
                 doubleTransition.Property = global::Avalonia.Visual.OpacityProperty;
                 doubleTransition.Easing = global::Avalonia.Animation.Easings.Easing.Parse("CircularEaseOut");
-                doubleTransition.Duration = global::System.TimeSpan.FromTicks(1000000L);
+                doubleTransition.Duration = global::System.TimeSpan.FromMilliseconds(100);
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)transitions2).Add((ITransition)doubleTransition);
                 setter7.Value = transitions;
                 ((StyleBase)style9).Add((SetterBase)setter9);
@@ -198,9 +197,8 @@ namespace CompiledAvaloniaXaml
                 ((StyleBase)controlTheme9).Add((IStyle)style11);
                 ControlTheme controlTheme10 = controlTheme2;
                 Avalonia.Styling.Style style12 = new Avalonia.Styling.Style();
-                // Width and Height animate over 100 ms, but RenderTransform runs over 500,000
-                // ticks, which is 50 ms. When the track collapses, its 4 px shift finishes before
-                // its resize does. Like the button fades, none of this runs under
+                // Width and Height animate over 100 ms, but RenderTransform runs over 50 ms. When
+                // the track collapses, its 4 px shift finishes before its resize does. Like the button fades, none of this runs under
                 // "no-transitions".
                 style12.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Not(Selectors.Nesting((Selector)null), Selectors.Class((Selector)null, "no-transitions"))), typeof(Track)), "PART_Track");
                 Style style13 = style12;
@@ -214,17 +212,17 @@ namespace CompiledAvaloniaXaml
                 Avalonia.Animation.DoubleTransition doubleTransition2 = new Avalonia.Animation.DoubleTransition();
                 doubleTransition2.Property = global::Avalonia.Layout.Layoutable.WidthProperty;
                 doubleTransition2.Easing = global::Avalonia.Animation.Easings.Easing.Parse("CircularEaseOut");
-                doubleTransition2.Duration = global::System.TimeSpan.FromTicks(1000000L);
+                doubleTransition2.Duration = global::System.TimeSpan.FromMilliseconds(100);
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)transitions3).Add((ITransition)doubleTransition2);
                 Avalonia.Animation.Transitions transitions4 = transitions;
                 Avalonia.Animation.DoubleTransition doubleTransition3 = new Avalonia.Animation.DoubleTransition();
                 doubleTransition3.Property = global::Avalonia.Layout.Layoutable.HeightProperty;
                 doubleTransition3.Easing = global::Avalonia.Animation.Easings.Easing.Parse("CircularEaseOut");
-                doubleTransition3.Duration = global::System.TimeSpan.FromTicks(1000000L);
+                doubleTransition3.Duration = global::System.TimeSpan.FromMilliseconds(100);
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)transitions4).Add((ITransition)doubleTransition3);
                 Avalonia.Animation.TransformOperationsTransition transformOperationsTransition = new Avalonia.Animation.TransformOperationsTransition();
                 transformOperationsTransition.Property = global::Avalonia.Visual.RenderTransformProperty;
-                transformOperationsTransition.Duration = global::System.TimeSpan.FromTicks(500000L);
+                transformOperationsTransition.Duration = global::System.TimeSpan.FromMilliseconds(50);
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Animation.ITransition>)transitions).Add((ITransition)transformOperationsTransition);
                 setter7.Value = transitions;
                 ((StyleBase)style13).Add((SetterBase)setter10);

@@ -80,10 +80,9 @@ namespace CompiledAvaloniaXaml
                         context.PushParent(typedProperty_54);
 
                         {
-                            // The panel background set below has zero in the top (alpha) byte of
-                            // its ARGB value, so it draws nothing. Because it is non-null, the
-                            // empty parts of the panel still respond to pointer input, which a
-                            // null background would not.
+                            // The panel background set below is transparent, so it draws
+                            // nothing. Because it is non-null, the empty parts of the panel still
+                            // respond to pointer input, which a null background would not.
                             object instance_69_scope = (object)property_54;
                             global::Avalonia.Controls.DockPanel typedInstance_69_scope = typedProperty_54;
                             // Name: PART_RootPanel
@@ -91,7 +90,7 @@ namespace CompiledAvaloniaXaml
                             var __avalonia_nameScopeRegistration_property_54 = (object)typedProperty_54;
                             context.AvaloniaNameScope.Register("PART_RootPanel", __avalonia_nameScopeRegistration_property_54);
                             // Property Background
-                            ((global::Avalonia.AvaloniaObject)typedProperty_54).SetValue(global::Avalonia.Controls.Panel.BackgroundProperty, (object)new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(0xFFFFFFu), global::Avalonia.Data.BindingPriority.Template);
+                            ((global::Avalonia.AvaloniaObject)typedProperty_54).SetValue(global::Avalonia.Controls.Panel.BackgroundProperty, (object)new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(global::Avalonia.Media.Colors.Transparent), global::Avalonia.Data.BindingPriority.Template);
                             // Children
                             instance_69_scope = (object)typedInstance_69_scope;
                             // Children are added in the order the three blocks below run. No
