@@ -25,18 +25,13 @@ namespace CompiledAvaloniaXaml
 			}, "avares://Material.Styles/Resources/Compatibility/ToggleButtons.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
-			global::Avalonia.Controls.ResourceDictionary topDown = dictionary;
-			context.PushParent(topDown);
-			global::Avalonia.Controls.ResourceDictionary resourceDictionary = topDown as global::Avalonia.Controls.ResourceDictionary;
-			if (resourceDictionary != null)
-			{
-				// Pre-sizes the dictionary for the three entries added below; keep the number in
-				// step when entries change, though a mismatch only costs a resize.
-				resourceDictionary.EnsureCapacity(resourceDictionary.Count + 3);
-			}
-			AddDeferred(topDown, "FlatToggleButton", &ToggleButtonsClosure.BuildFlatToggleButtonTheme, context);
-			AddDeferred(topDown, "OutlineToggleButton", &ToggleButtonsClosure.BuildOutlineToggleButtonTheme, context);
-			AddDeferred(topDown, "IconToggleButton", &ToggleButtonsClosure.BuildIconToggleButtonTheme, context);
+			context.PushParent(dictionary);
+			// Pre-sizes the dictionary for the three entries added below; keep the number in
+			// step when entries change, though a mismatch only costs a resize.
+			dictionary.EnsureCapacity(dictionary.Count + 3);
+			AddDeferred(dictionary, "FlatToggleButton", &ToggleButtonsClosure.BuildFlatToggleButtonTheme, context);
+			AddDeferred(dictionary, "OutlineToggleButton", &ToggleButtonsClosure.BuildOutlineToggleButtonTheme, context);
+			AddDeferred(dictionary, "IconToggleButton", &ToggleButtonsClosure.BuildIconToggleButtonTheme, context);
 			// Push and pop must stay paired so deferred builders see the same parent stack as at
 			// registration.
 			context.PopParent();
@@ -68,10 +63,9 @@ namespace CompiledAvaloniaXaml
 			}, "avares://Material.Styles/Resources/Compatibility/RadioButtons.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
-			global::Avalonia.Controls.ResourceDictionary topDown = dictionary;
-			context.PushParent(topDown);
+			context.PushParent(dictionary);
 			// With only one entry there is nothing worth pre-sizing.
-			AddDeferred(topDown, "RadioButton", &RadioButtonsClosure.BuildRadioButtonTheme, context);
+			AddDeferred(dictionary, "RadioButton", &RadioButtonsClosure.BuildRadioButtonTheme, context);
 			context.PopParent();
 			if ((object)dictionary is global::Avalonia.StyledElement element)
 			{
@@ -95,54 +89,49 @@ namespace CompiledAvaloniaXaml
 			}, "avares://Material.Styles/Resources/Compatibility/BrushesNames.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
-			global::Avalonia.Controls.ResourceDictionary topDown = dictionary;
-			context.PushParent(topDown);
-			global::Avalonia.Controls.ResourceDictionary resourceDictionary = topDown as global::Avalonia.Controls.ResourceDictionary;
-			if (resourceDictionary != null)
-			{
-				// Pre-sizes for the 39 aliases below; keep the number equal to the entry count.
-				resourceDictionary.EnsureCapacity(resourceDictionary.Count + 39);
-			}
+			context.PushParent(dictionary);
+			// Pre-sizes for the 39 aliases below; keep the number equal to the entry count.
+			dictionary.EnsureCapacity(dictionary.Count + 39);
 			// Each key is an older brush name kept so existing lookups still resolve.
-			AddDeferred(topDown, "PrimaryHueLightBrush", &BrushesNamesClosure.BuildPrimaryHueLightBrush, context);
-			AddDeferred(topDown, "PrimaryHueLightForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueLightForegroundBrush, context);
-			AddDeferred(topDown, "PrimaryHueMidBrush", &BrushesNamesClosure.BuildPrimaryHueMidBrush, context);
-			AddDeferred(topDown, "PrimaryHueMidForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueMidForegroundBrush, context);
-			AddDeferred(topDown, "PrimaryHueDarkBrush", &BrushesNamesClosure.BuildPrimaryHueDarkBrush, context);
-			AddDeferred(topDown, "PrimaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueDarkForegroundBrush, context);
-			AddDeferred(topDown, "SecondaryHueLightBrush", &BrushesNamesClosure.BuildSecondaryHueLightBrush, context);
-			AddDeferred(topDown, "SecondaryHueLightForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueLightForegroundBrush, context);
-			AddDeferred(topDown, "SecondaryHueMidBrush", &BrushesNamesClosure.BuildSecondaryHueMidBrush, context);
-			AddDeferred(topDown, "SecondaryHueDarkBrush", &BrushesNamesClosure.BuildSecondaryHueDarkBrush, context);
-			AddDeferred(topDown, "SecondaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueDarkForegroundBrush, context);
-			AddDeferred(topDown, "ValidationErrorBrush", &BrushesNamesClosure.BuildValidationErrorBrush, context);
-			AddDeferred(topDown, "MaterialDesignBackground", &BrushesNamesClosure.BuildMaterialDesignBackground, context);
-			AddDeferred(topDown, "MaterialDesignPaper", &BrushesNamesClosure.BuildMaterialDesignPaper, context);
-			AddDeferred(topDown, "MaterialDesignCardBackground", &BrushesNamesClosure.BuildMaterialDesignCardBackground, context);
-			AddDeferred(topDown, "MaterialDesignToolBarBackground", &BrushesNamesClosure.BuildMaterialDesignToolBarBackground, context);
-			AddDeferred(topDown, "MaterialDesignBody", &BrushesNamesClosure.BuildMaterialDesignBody, context);
-			AddDeferred(topDown, "MaterialDesignBodyLight", &BrushesNamesClosure.BuildMaterialDesignBodyLight, context);
-			AddDeferred(topDown, "MaterialDesignColumnHeader", &BrushesNamesClosure.BuildMaterialDesignColumnHeader, context);
-			AddDeferred(topDown, "MaterialDesignCheckBoxOff", &BrushesNamesClosure.BuildMaterialDesignCheckBoxOff, context);
-			AddDeferred(topDown, "MaterialDesignCheckBoxDisabled", &BrushesNamesClosure.BuildMaterialDesignCheckBoxDisabled, context);
-			AddDeferred(topDown, "MaterialDesignTextBoxBorder", &BrushesNamesClosure.BuildMaterialDesignTextBoxBorder, context);
-			AddDeferred(topDown, "MaterialDesignDivider", &BrushesNamesClosure.BuildMaterialDesignDivider, context);
-			AddDeferred(topDown, "MaterialDesignSelection", &BrushesNamesClosure.BuildMaterialDesignSelection, context);
-			AddDeferred(topDown, "MaterialDesignToolForeground", &BrushesNamesClosure.BuildMaterialDesignToolForeground, context);
-			AddDeferred(topDown, "MaterialDesignToolBackground", &BrushesNamesClosure.BuildMaterialDesignToolBackground, context);
-			AddDeferred(topDown, "MaterialDesignFlatButtonClick", &BrushesNamesClosure.BuildMaterialDesignFlatButtonClick, context);
-			AddDeferred(topDown, "MaterialDesignFlatButtonRipple", &BrushesNamesClosure.BuildMaterialDesignFlatButtonRipple, context);
-			AddDeferred(topDown, "MaterialDesignToolTipBackground", &BrushesNamesClosure.BuildMaterialDesignToolTipBackground, context);
-			AddDeferred(topDown, "MaterialDesignChipBackground", &BrushesNamesClosure.BuildMaterialDesignChipBackground, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarBackground", &BrushesNamesClosure.BuildMaterialDesignSnackbarBackground, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarMouseOver", &BrushesNamesClosure.BuildMaterialDesignSnackbarMouseOver, context);
-			AddDeferred(topDown, "MaterialDesignSnackbarRipple", &BrushesNamesClosure.BuildMaterialDesignSnackbarRipple, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxBackground, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxHoverBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxHoverBackground, context);
-			AddDeferred(topDown, "MaterialDesignTextFieldBoxDisabledBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxDisabledBackground, context);
-			AddDeferred(topDown, "MaterialDesignTextAreaBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaBorder, context);
-			AddDeferred(topDown, "MaterialDesignTextAreaInactiveBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaInactiveBorder, context);
-			AddDeferred(topDown, "MaterialDesignDataGridRowHoverBackground", &BrushesNamesClosure.BuildMaterialDesignDataGridRowHoverBackground, context);
+			AddDeferred(dictionary, "PrimaryHueLightBrush", &BrushesNamesClosure.BuildPrimaryHueLightBrush, context);
+			AddDeferred(dictionary, "PrimaryHueLightForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueLightForegroundBrush, context);
+			AddDeferred(dictionary, "PrimaryHueMidBrush", &BrushesNamesClosure.BuildPrimaryHueMidBrush, context);
+			AddDeferred(dictionary, "PrimaryHueMidForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueMidForegroundBrush, context);
+			AddDeferred(dictionary, "PrimaryHueDarkBrush", &BrushesNamesClosure.BuildPrimaryHueDarkBrush, context);
+			AddDeferred(dictionary, "PrimaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildPrimaryHueDarkForegroundBrush, context);
+			AddDeferred(dictionary, "SecondaryHueLightBrush", &BrushesNamesClosure.BuildSecondaryHueLightBrush, context);
+			AddDeferred(dictionary, "SecondaryHueLightForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueLightForegroundBrush, context);
+			AddDeferred(dictionary, "SecondaryHueMidBrush", &BrushesNamesClosure.BuildSecondaryHueMidBrush, context);
+			AddDeferred(dictionary, "SecondaryHueDarkBrush", &BrushesNamesClosure.BuildSecondaryHueDarkBrush, context);
+			AddDeferred(dictionary, "SecondaryHueDarkForegroundBrush", &BrushesNamesClosure.BuildSecondaryHueDarkForegroundBrush, context);
+			AddDeferred(dictionary, "ValidationErrorBrush", &BrushesNamesClosure.BuildValidationErrorBrush, context);
+			AddDeferred(dictionary, "MaterialDesignBackground", &BrushesNamesClosure.BuildMaterialDesignBackground, context);
+			AddDeferred(dictionary, "MaterialDesignPaper", &BrushesNamesClosure.BuildMaterialDesignPaper, context);
+			AddDeferred(dictionary, "MaterialDesignCardBackground", &BrushesNamesClosure.BuildMaterialDesignCardBackground, context);
+			AddDeferred(dictionary, "MaterialDesignToolBarBackground", &BrushesNamesClosure.BuildMaterialDesignToolBarBackground, context);
+			AddDeferred(dictionary, "MaterialDesignBody", &BrushesNamesClosure.BuildMaterialDesignBody, context);
+			AddDeferred(dictionary, "MaterialDesignBodyLight", &BrushesNamesClosure.BuildMaterialDesignBodyLight, context);
+			AddDeferred(dictionary, "MaterialDesignColumnHeader", &BrushesNamesClosure.BuildMaterialDesignColumnHeader, context);
+			AddDeferred(dictionary, "MaterialDesignCheckBoxOff", &BrushesNamesClosure.BuildMaterialDesignCheckBoxOff, context);
+			AddDeferred(dictionary, "MaterialDesignCheckBoxDisabled", &BrushesNamesClosure.BuildMaterialDesignCheckBoxDisabled, context);
+			AddDeferred(dictionary, "MaterialDesignTextBoxBorder", &BrushesNamesClosure.BuildMaterialDesignTextBoxBorder, context);
+			AddDeferred(dictionary, "MaterialDesignDivider", &BrushesNamesClosure.BuildMaterialDesignDivider, context);
+			AddDeferred(dictionary, "MaterialDesignSelection", &BrushesNamesClosure.BuildMaterialDesignSelection, context);
+			AddDeferred(dictionary, "MaterialDesignToolForeground", &BrushesNamesClosure.BuildMaterialDesignToolForeground, context);
+			AddDeferred(dictionary, "MaterialDesignToolBackground", &BrushesNamesClosure.BuildMaterialDesignToolBackground, context);
+			AddDeferred(dictionary, "MaterialDesignFlatButtonClick", &BrushesNamesClosure.BuildMaterialDesignFlatButtonClick, context);
+			AddDeferred(dictionary, "MaterialDesignFlatButtonRipple", &BrushesNamesClosure.BuildMaterialDesignFlatButtonRipple, context);
+			AddDeferred(dictionary, "MaterialDesignToolTipBackground", &BrushesNamesClosure.BuildMaterialDesignToolTipBackground, context);
+			AddDeferred(dictionary, "MaterialDesignChipBackground", &BrushesNamesClosure.BuildMaterialDesignChipBackground, context);
+			AddDeferred(dictionary, "MaterialDesignSnackbarBackground", &BrushesNamesClosure.BuildMaterialDesignSnackbarBackground, context);
+			AddDeferred(dictionary, "MaterialDesignSnackbarMouseOver", &BrushesNamesClosure.BuildMaterialDesignSnackbarMouseOver, context);
+			AddDeferred(dictionary, "MaterialDesignSnackbarRipple", &BrushesNamesClosure.BuildMaterialDesignSnackbarRipple, context);
+			AddDeferred(dictionary, "MaterialDesignTextFieldBoxBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxBackground, context);
+			AddDeferred(dictionary, "MaterialDesignTextFieldBoxHoverBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxHoverBackground, context);
+			AddDeferred(dictionary, "MaterialDesignTextFieldBoxDisabledBackground", &BrushesNamesClosure.BuildMaterialDesignTextFieldBoxDisabledBackground, context);
+			AddDeferred(dictionary, "MaterialDesignTextAreaBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaBorder, context);
+			AddDeferred(dictionary, "MaterialDesignTextAreaInactiveBorder", &BrushesNamesClosure.BuildMaterialDesignTextAreaInactiveBorder, context);
+			AddDeferred(dictionary, "MaterialDesignDataGridRowHoverBackground", &BrushesNamesClosure.BuildMaterialDesignDataGridRowHoverBackground, context);
 			context.PopParent();
 			if ((object)dictionary is global::Avalonia.StyledElement element)
 			{
@@ -166,8 +155,7 @@ namespace CompiledAvaloniaXaml
 			}, "avares://Material.Styles/Resources/Compatibility/ScrollViewerClasses.axaml");
 			context.RootObject = styles;
 			context.IntermediateRoot = styles;
-			global::Avalonia.Styling.Styles topDown = styles;
-			context.PushParent(topDown);
+			context.PushParent(styles);
 			// The resources must be filled and attached to the styles before the setter below is
 			// built, because the static lookup of "NoAutoHideScrollViewer" searches the pushed
 			// parents' resources; moving this later makes that lookup fail.
@@ -175,12 +163,12 @@ namespace CompiledAvaloniaXaml
 			context.PushParent(resources);
 			AddDeferred(resources, "NoAutoHideScrollViewer", &ScrollViewerClassesClosure.BuildNoAutoHideScrollViewerTheme, context);
 			context.PopParent();
-			topDown.Resources = resources;
+			styles.Resources = resources;
 			global::Avalonia.Styling.Style item = new global::Avalonia.Styling.Style();
 			context.PushParent(item);
 			// Matches ScrollViewer elements carrying the "classic" class, so only those get the
 			// theme that keeps the scroll bars visible.
-			item.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType((global::Avalonia.Styling.Selector)null, typeof(global::Avalonia.Controls.ScrollViewer)), "classic");
+			item.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.ScrollViewer)), "classic");
 			global::Avalonia.Styling.Setter setter = new global::Avalonia.Styling.Setter();
 			context.PushParent(setter);
 			setter.Property = global::Avalonia.StyledElement.ThemeProperty;
@@ -198,7 +186,7 @@ namespace CompiledAvaloniaXaml
 			context.PopParent();
 			// The style is added after its setter is complete, so the collection never holds a
 			// half-built style.
-			topDown.Add(item);
+			styles.Add(item);
 			context.PopParent();
 			if ((object)styles is global::Avalonia.StyledElement element)
 			{
