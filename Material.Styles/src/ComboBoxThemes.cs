@@ -10,71 +10,46 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static private void PopulateInvariantResources(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-        // The string is this context's base URI, which relative resource references inside the
-        // entries resolve against. Each Populate method creates its own context, so entries from
-        // different methods never share one.
-        var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{InvariantResourcesSingleton.Singleton}, "avares://Material.Styles/InvariantResources.xaml");
-        // Both roots point at the caller's dictionary, so the entries land in it and not in a
-        // dictionary owned by the context.
-        __context.RootObject = rootResourceDictionary;
-        __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
+            // The string is this context's base URI, which relative resource references inside the
+            // entries resolve against. Each Populate method creates its own context, so entries from
+            // different methods never share one.
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{InvariantResourcesSingleton.Singleton}, "avares://Material.Styles/InvariantResources.xaml");
+            // Both roots point at the caller's dictionary, so the entries land in it and not in a
+            // dictionary owned by the context.
+            __context.RootObject = rootResourceDictionary;
+            __context.IntermediateRoot = rootResourceDictionary;
             // Pre-sizes for exactly the 21 Add calls below, so keep the number in step when
             // strings are added or removed. A wrong number only changes how often the dictionary
             // grows, not what it holds.
-            if (__resources0 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 21);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 21);
             // Add throws if the key is already present, so populating the same dictionary twice
-            // fails here instead of overwriting. A null dictionary skips the pre-sizing check
-            // above and then fails on this first Add.
-            __resources0.Add("StringDatePickerNotSelectedText", "Not selected")
-            ;
-            __resources0.Add("StringClockHourHintText", "Hour")
-            ;
-            __resources0.Add("StringClockMinuteHintText", "Minute")
-            ;
-            __resources0.Add("StringClockSecondsHintText", "Second")
-            ;
-            __resources0.Add("StringClockAmButtonText", "AM")
-            ;
-            __resources0.Add("StringClockPmButtonText", "PM")
-            ;
-            __resources0.Add("StringTextFlyoutCutText", "Cut")
-            ;
-            __resources0.Add("StringTextFlyoutCopyText", "Copy")
-            ;
-            __resources0.Add("StringTextFlyoutPasteText", "Paste")
-            ;
-            __resources0.Add("StringTextFlyoutSelectAllText", "Select All")
-            ;
-            __resources0.Add("StringManagedFileChooserFileNameWatermark", "File name")
-            ;
-            __resources0.Add("StringManagedFileChooserShowHiddenFilesText", "Show hidden files")
-            ;
-            __resources0.Add("StringManagedFileChooserOkText", "OK")
-            ;
-            __resources0.Add("StringManagedFileChooserCancelText", "Cancel")
-            ;
-            __resources0.Add("StringManagedFileChooserNameColumn", "Name")
-            ;
-            __resources0.Add("StringManagedFileChooserDateModifiedColumn", "Date Modified")
-            ;
-            __resources0.Add("StringManagedFileChooserTypeColumn", "Type")
-            ;
-            __resources0.Add("StringManagedFileChooserSizeColumn", "Size")
-            ;
+            // fails here instead of overwriting.
+            rootResourceDictionary.Add("StringDatePickerNotSelectedText", "Not selected");
+            rootResourceDictionary.Add("StringClockHourHintText", "Hour");
+            rootResourceDictionary.Add("StringClockMinuteHintText", "Minute");
+            rootResourceDictionary.Add("StringClockSecondsHintText", "Second");
+            rootResourceDictionary.Add("StringClockAmButtonText", "AM");
+            rootResourceDictionary.Add("StringClockPmButtonText", "PM");
+            rootResourceDictionary.Add("StringTextFlyoutCutText", "Cut");
+            rootResourceDictionary.Add("StringTextFlyoutCopyText", "Copy");
+            rootResourceDictionary.Add("StringTextFlyoutPasteText", "Paste");
+            rootResourceDictionary.Add("StringTextFlyoutSelectAllText", "Select All");
+            rootResourceDictionary.Add("StringManagedFileChooserFileNameWatermark", "File name");
+            rootResourceDictionary.Add("StringManagedFileChooserShowHiddenFilesText", "Show hidden files");
+            rootResourceDictionary.Add("StringManagedFileChooserOkText", "OK");
+            rootResourceDictionary.Add("StringManagedFileChooserCancelText", "Cancel");
+            rootResourceDictionary.Add("StringManagedFileChooserNameColumn", "Name");
+            rootResourceDictionary.Add("StringManagedFileChooserDateModifiedColumn", "Date Modified");
+            rootResourceDictionary.Add("StringManagedFileChooserTypeColumn", "Type");
+            rootResourceDictionary.Add("StringManagedFileChooserSizeColumn", "Size");
             // {0} is a composite-format placeholder. Formatting with "notes.txt" gives "notes.txt
             // already exists. Do you want to replace it?". Formatting this text with no argument
             // throws.
-            __resources0.Add("StringManagedFileChooserOverwritePromptFileAlreadyExistsText", "{0} already exists. Do you want to replace it?")
-            ;
-            __resources0.Add("StringManagedFileChooserOverwritePromptConfirmText", "Yes")
-            ;
-            __resources0.Add("StringManagedFileChooserOverwritePromptCancelText", "No")
-            ;
+            rootResourceDictionary.Add("StringManagedFileChooserOverwritePromptFileAlreadyExistsText", "{0} already exists. Do you want to replace it?");
+            rootResourceDictionary.Add("StringManagedFileChooserOverwritePromptConfirmText", "Yes");
+            rootResourceDictionary.Add("StringManagedFileChooserOverwritePromptCancelText", "No");
 
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             // Called last, because once the scope is completed it accepts no further name
@@ -102,27 +77,23 @@ namespace CompiledAvaloniaXaml
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgeSingleton.Singleton}, "avares://Material.Styles/Controls/Badge.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
             // Pushed before the AddDeferred calls so the factories created against this context
             // see this dictionary as their enclosing parent.
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
             // Only a factory is stored here. The closure runs on the first lookup of this key and
             // reuses __context with its service provider, so an error inside the entry shows up at
             // that lookup, not while this method runs.
-            __resources1.AddDeferred("MaterialBadge", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildBadgeTheme), __context));
-// Avalonia looks up a type key to find a control's default theme, so this entry applies to every
-// Badge that sets no theme of its own. The string key above lets markup pick an entry by name.
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildDefaultTheme), __context));;
+            rootResourceDictionary.AddDeferred("MaterialBadge", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildBadgeTheme), __context));
+            // Avalonia looks up a type key to find a control's default theme, so this entry applies to every
+            // Badge that sets no theme of its own. The string key above lets markup pick an entry by name.
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgeThemeBuilder.BuildDefaultTheme), __context));
 
             // Popped only after the last AddDeferred call, since each factory is created against
             // the parent stack as it stands at that moment. This also keeps the pushes and pops
             // balanced.
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -147,19 +118,15 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badge), global:
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgedSingleton.Singleton}, "avares://Material.Styles/Controls/Badged.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            __context.PushParent(rootResourceDictionary);
             // Two entries follow, one named and one type-keyed. Keep this count in step with the
             // AddDeferred calls.
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialBadged", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildBadgedTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildDefaultTheme), __context));;
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialBadged", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildBadgedTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&BadgedThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -180,17 +147,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Badged), global
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CardSingleton.Singleton}, "avares://Material.Styles/Controls/Card.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialCard", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildCardTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildDefaultTheme), __context));;
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialCard", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildCardTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CardThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -207,15 +170,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPicker.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
+            __context.PushParent(rootResourceDictionary);
             // A single entry, so there is no pre-sizing. With no string-keyed entry, this theme is
             // reachable only through the CircleClockPicker type.
-            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerThemeBuilder.BuildCircleClockPickerTheme), __context));;
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPicker), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerThemeBuilder.BuildCircleClockPickerTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -235,17 +196,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Card), global::
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerCellSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPickerCell.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialCircleClockPickerCell", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildCircleClockPickerCellTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildDefaultTheme), __context));;
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialCircleClockPickerCell", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildCircleClockPickerCellTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPickerCell), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&CircleClockPickerCellThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -266,19 +223,15 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.CircleClockPick
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ClockSingleton.Singleton}, "avares://Material.Styles/Controls/Clock.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            __context.PushParent(rootResourceDictionary);
             // Three entries follow: two named and one keyed by the Clock type.
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
-            __resources1.AddDeferred("MaterialCircleClockTimeFormatRadioButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildTimeFormatRadioButtonTheme), __context));
-__resources1.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildClockTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildDefaultTheme), __context));;
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 3);
+            rootResourceDictionary.AddDeferred("MaterialCircleClockTimeFormatRadioButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildTimeFormatRadioButtonTheme), __context));
+            rootResourceDictionary.AddDeferred("MaterialCircleClock", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildClockTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ClockThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -298,17 +251,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.Clock), global:
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ColorZoneSingleton.Singleton}, "avares://Material.Styles/Controls/ColorZone.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialColorZone", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildColorZoneTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildDefaultTheme), __context));;
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialColorZone", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildColorZoneTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ColorZoneThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -328,17 +277,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ColorZone), glo
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ContentExpandControlSingleton.Singleton}, "avares://Material.Styles/Controls/ContentExpandControl.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialContentExpandControl", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildContentExpandControlTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildDefaultTheme), __context));;
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialContentExpandControl", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildContentExpandControlTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandControl), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&ContentExpandControlThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -359,17 +304,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.ContentExpandCo
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{FloatingButtonSingleton.Singleton}, "avares://Material.Styles/Controls/FloatingButton.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 2);
-            __resources1.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildFloatingButtonTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildDefaultTheme), __context));;
+            __context.PushParent(rootResourceDictionary);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 2);
+            rootResourceDictionary.AddDeferred("MaterialFloatingButton", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildFloatingButtonTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&FloatingButtonThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -386,15 +327,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton)
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialInternalIconSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialInternalIcon.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
+            __context.PushParent(rootResourceDictionary);
             // Same shape as the clock picker: one type-keyed entry and no named one, so
             // MaterialInternalIcon gets its default here and nothing can select it by name.
-            __resources0.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialInternalIconThemeBuilder.BuildMaterialInternalIconTheme), __context));;
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.MaterialInternalIcon), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialInternalIconThemeBuilder.BuildMaterialInternalIconTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -415,20 +354,16 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.FloatingButton)
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialUnderlineSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialUnderline.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            __context.PushParent(rootResourceDictionary);
             // Three entries follow: MaterialUnderline, the type-keyed default and
             // MaterialUnderlineY.
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 3);
-            __resources1.AddDeferred("MaterialUnderline", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderline), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildDefaultTheme), __context));
-__resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineYTheme), __context));;
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 3);
+            rootResourceDictionary.AddDeferred("MaterialUnderline", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.MaterialUnderline), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildDefaultTheme), __context));
+            rootResourceDictionary.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&MaterialUnderlineThemeBuilder.BuildMaterialUnderlineYTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -449,25 +384,21 @@ __resources1.AddDeferred("MaterialUnderlineY", global::Avalonia.Markup.Xaml.Xaml
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NavigationDrawerSingleton.Singleton}, "avares://Material.Styles/Controls/NavigationDrawer.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
-            global::Avalonia.Controls.ResourceDictionary __resources1= __resources0;
+            __context.PushParent(rootResourceDictionary);
             // Six entries follow, five named and one type-keyed. Keep this count in step with the
             // AddDeferred calls below.
-            if (__resources1 is global::Avalonia.Controls.ResourceDictionary __resourceDictionary)
-                __resourceDictionary.EnsureCapacity(__resourceDictionary.Count + 6);
+            rootResourceDictionary.EnsureCapacity(rootResourceDictionary.Count + 6);
             // None of these six entries is built here. Each value is created on the first lookup
             // of its key, so a failure in one appears only when that key is first used.
-            __resources1.AddDeferred("EasingConstant", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildEasingConstant), __context));
-__resources1.AddDeferred("LeftMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildLeftMarginCreatorParam), __context));
-__resources1.AddDeferred("RightMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildRightMarginCreatorParam), __context));
-__resources1.AddDeferred("MarginCreator", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildMarginCreator), __context));
-__resources1.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildNavigationDrawerTheme), __context));
-__resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildDefaultTheme), __context));;
+            rootResourceDictionary.AddDeferred("EasingConstant", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildEasingConstant), __context));
+            rootResourceDictionary.AddDeferred("LeftMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildLeftMarginCreatorParam), __context));
+            rootResourceDictionary.AddDeferred("RightMarginCreatorParam", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildRightMarginCreatorParam), __context));
+            rootResourceDictionary.AddDeferred("MarginCreator", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildMarginCreator), __context));
+            rootResourceDictionary.AddDeferred("MaterialNavigationDrawer", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildNavigationDrawerTheme), __context));
+            rootResourceDictionary.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawer), global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&NavigationDrawerThemeBuilder.BuildDefaultTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
@@ -487,15 +418,13 @@ __resources1.AddDeferred(typeof(global::Material.Styles.Controls.NavigationDrawe
             var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ScrollerSingleton.Singleton}, "avares://Material.Styles/Controls/Scroller.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resourceDictionary0= rootResourceDictionary;
-            global::Avalonia.Controls.ResourceDictionary __resources0= __resourceDictionary0;
-            __context.PushParent(__resources0);
+            __context.PushParent(rootResourceDictionary);
             // This file has only a string key and no type key, so it gives no control type a
             // default theme. The entry is found only by the name TabControlScroller.
-            __resources0.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&TabControlScrollerThemeBuilder.BuildTabControlScrollerTheme), __context));
+            rootResourceDictionary.AddDeferred("TabControlScroller", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((nint)(delegate*<global::System.IServiceProvider, object>)(&TabControlScrollerThemeBuilder.BuildTabControlScrollerTheme), __context));
 
             __context.PopParent();
-            if ((object)__resourceDictionary0 is global::Avalonia.StyledElement __styledElement) {
+            if ((object)rootResourceDictionary is global::Avalonia.StyledElement __styledElement) {
                 global::Avalonia.Controls.NameScope.SetNameScope(__styledElement, __context.AvaloniaNameScope);
             }
             __context.AvaloniaNameScope.Complete();
