@@ -169,7 +169,7 @@ namespace CompiledAvaloniaXaml
                 feedbackSetter.Property = ButtonAssist.ClickFeedbackColorProperty;
                 var foregroundBinding = new CompiledBindingExtension(new CompiledBindingPathBuilder()
                     .Self()
-                    .Property((Avalonia.Data.Core.IPropertyInfo)TemplatedControl.ForegroundProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
+                    .Property(TemplatedControl.ForegroundProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                     .Build());
                 context.ProvideTargetProperty = XamlIlHelpers.SetterValue;
                 var feedbackValue = foregroundBinding.ProvideValue(context);

@@ -149,7 +149,7 @@ namespace CompiledAvaloniaXaml {
                 global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension __compiledbindingextension = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
                 var __compiledbindingextension_binding = new global::Avalonia.Data.CompiledBindingPathBuilder()
                                 .Self()
-                                    .Property((global::Avalonia.Data.Core.IPropertyInfo)global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty,
+                                    .Property(global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty,
                                     global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindings.PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                 .Build();
                 __compiledbindingextension.Path = __compiledbindingextension_binding;

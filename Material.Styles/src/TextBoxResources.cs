@@ -62,13 +62,13 @@ namespace CompiledAvaloniaXaml
 
             CompiledBindingExtension AncestorProperty(AvaloniaProperty property)
             {
-                return new CompiledBindingExtension(new CompiledBindingPathBuilder().Ancestor(typeof(TextBox), 0).Property((IPropertyInfo)property, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor).Build());
+                return new CompiledBindingExtension(new CompiledBindingPathBuilder().Ancestor(typeof(TextBox), 0).Property(property, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor).Build());
             }
 
             MenuItem BeginItem(ItemCollection items, string name, string headerKey, string method, Action<object, object?> execute)
             {
                 var item = new MenuItem();
-                ((ISupportInitialize)item).BeginInit();
+                item.BeginInit();
                 // The item is added to its collection and pushed as parent before any markup
                 // extension runs, so those extensions see the menu as an ancestor.
                 items.Add(item);
@@ -92,7 +92,7 @@ namespace CompiledAvaloniaXaml
                 // The pop comes before EndInit so the parent stack stays balanced with the push in
                 // BeginItem.
                 context.PopParent();
-                ((ISupportInitialize)item).EndInit();
+                item.EndInit();
             }
 
             void AddTextItem(ItemCollection items, string name, string headerKey, string method, Action<object, object?> execute, AvaloniaProperty? canExecuteProperty, string gesture, string iconKind)
@@ -129,9 +129,9 @@ namespace CompiledAvaloniaXaml
             void AddSeparator(ItemCollection items)
             {
                 var separator = new Separator();
-                ((ISupportInitialize)separator).BeginInit();
+                separator.BeginInit();
                 items.Add(separator);
-                ((ISupportInitialize)separator).EndInit();
+                separator.EndInit();
             }
 
             // One delegate per action is shared by all three menus. The command parameter is
@@ -149,7 +149,7 @@ namespace CompiledAvaloniaXaml
             AddDeferred("PasswordBoxHideButtonData", (nint)(delegate*<IServiceProvider, object>)&TextBoxResourceBuilders.BuildHideButtonData);
 
             var contextMenu = new ContextMenu();
-            ((ISupportInitialize)contextMenu).BeginInit();
+            contextMenu.BeginInit();
             // The context menu is stored before it is populated. Both flyouts are stored only
             // after their items are built.
             dictionary.Add("DefaultTextBoxContextMenu", contextMenu);
@@ -165,7 +165,7 @@ namespace CompiledAvaloniaXaml
             AddSeparator(contextMenu.Items);
             AddTextItem(contextMenu.Items, "TextBoxContextMenuSelectAllItem", "StringTextFlyoutSelectAllText", "SelectAll", selectAll, null, "selectall", "MaterialSelectAll");
             context.PopParent();
-            ((ISupportInitialize)contextMenu).EndInit();
+            contextMenu.EndInit();
 
             // This must come before the menu flyout below, which looks this key up by static
             // resource.
