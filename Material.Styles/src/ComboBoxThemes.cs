@@ -13,7 +13,7 @@ namespace CompiledAvaloniaXaml
             // The string is this context's base URI, which relative resource references inside the
             // entries resolve against. Each Populate method creates its own context, so entries from
             // different methods never share one.
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{InvariantResourcesSingleton.Singleton}, "avares://Material.Styles/InvariantResources.xaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/InvariantResources.xaml");
             // Both roots point at the caller's dictionary, so the entries land in it and not in a
             // dictionary owned by the context.
             __context.RootObject = rootResourceDictionary;
@@ -74,7 +74,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateBadge(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgeSingleton.Singleton}, "avares://Material.Styles/Controls/Badge.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/Badge.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             // Pushed before the AddDeferred calls so the factories created against this context
@@ -115,7 +115,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateBadged(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{BadgedSingleton.Singleton}, "avares://Material.Styles/Controls/Badged.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/Badged.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -144,7 +144,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateCard(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CardSingleton.Singleton}, "avares://Material.Styles/Controls/Card.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/Card.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -167,7 +167,7 @@ namespace CompiledAvaloniaXaml
         
         static unsafe public void PopulateCircleClockPicker(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPicker.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/CircleClockPicker.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -193,7 +193,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateCircleClockPickerCell(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{CircleClockPickerCellSingleton.Singleton}, "avares://Material.Styles/Controls/CircleClockPickerCell.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/CircleClockPickerCell.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -220,7 +220,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateClock(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ClockSingleton.Singleton}, "avares://Material.Styles/Controls/Clock.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/Clock.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -248,7 +248,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateColorZone(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ColorZoneSingleton.Singleton}, "avares://Material.Styles/Controls/ColorZone.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/ColorZone.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -274,7 +274,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateContentExpandControl(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ContentExpandControlSingleton.Singleton}, "avares://Material.Styles/Controls/ContentExpandControl.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/ContentExpandControl.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -301,7 +301,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateFloatingButton(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{FloatingButtonSingleton.Singleton}, "avares://Material.Styles/Controls/FloatingButton.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/FloatingButton.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -324,7 +324,7 @@ namespace CompiledAvaloniaXaml
         
         static unsafe public void PopulateMaterialInternalIcon(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialInternalIconSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialInternalIcon.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/MaterialInternalIcon.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -351,7 +351,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateMaterialUnderline(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{MaterialUnderlineSingleton.Singleton}, "avares://Material.Styles/Controls/MaterialUnderline.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/MaterialUnderline.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -381,7 +381,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateNavigationDrawer(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NavigationDrawerSingleton.Singleton}, "avares://Material.Styles/Controls/NavigationDrawer.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/NavigationDrawer.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);
@@ -415,7 +415,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         static unsafe public void PopulateScroller(global::System.IServiceProvider sp, global::Avalonia.Controls.ResourceDictionary rootResourceDictionary)
         {
-            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{ScrollerSingleton.Singleton}, "avares://Material.Styles/Controls/Scroller.axaml");
+            var __context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(sp, new object[]{NamespaceInfoProvider.Singleton}, "avares://Material.Styles/Controls/Scroller.axaml");
             __context.RootObject = rootResourceDictionary;
             __context.IntermediateRoot = rootResourceDictionary;
             __context.PushParent(rootResourceDictionary);

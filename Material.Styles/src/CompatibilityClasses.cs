@@ -31,7 +31,7 @@ namespace CompiledAvaloniaXaml
         {
             // The scope singleton and the URI are passed for this file only. The URI serves as the
             // base URI for anything resolved through this context.
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { TextBoxClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/TextBoxClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/TextBoxClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             // Every PushParent below has a matching PopParent. Lookups walk this parent stack, so
@@ -124,7 +124,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static unsafe void PopulateButtonClasses(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ButtonClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/ButtonClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/ButtonClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -232,7 +232,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void PopulateSliderClasses(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SliderClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/SliderClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/SliderClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -300,7 +300,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void PopulateTabControlClasses(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { TabControlClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/TabControlClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/TabControlClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -348,7 +348,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static unsafe void PopulateProgressBarClasses(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ProgressBarClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/ProgressBarClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/ProgressBarClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -419,7 +419,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void PopulateSeparatorClasses(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SeparatorClassesScope.Singleton }, "avares://Material.Styles/Resources/Compatibility/SeparatorClasses.axaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Compatibility/SeparatorClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

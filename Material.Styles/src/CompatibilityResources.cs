@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
 			// the outermost parent seen by lookups from the builders.
 			XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[1]
 			{
-				ToggleButtonsResources.Singleton
+				NamespaceInfoProvider.Singleton
 			}, "avares://Material.Styles/Resources/Compatibility/ToggleButtons.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
@@ -59,7 +59,7 @@ namespace CompiledAvaloniaXaml
 		{
 			XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[1]
 			{
-				RadioButtonsResources.Singleton
+				NamespaceInfoProvider.Singleton
 			}, "avares://Material.Styles/Resources/Compatibility/RadioButtons.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
@@ -85,7 +85,7 @@ namespace CompiledAvaloniaXaml
 		{
 			XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[1]
 			{
-				BrushesNamesResources.Singleton
+				NamespaceInfoProvider.Singleton
 			}, "avares://Material.Styles/Resources/Compatibility/BrushesNames.axaml");
 			context.RootObject = dictionary;
 			context.IntermediateRoot = dictionary;
@@ -151,7 +151,7 @@ namespace CompiledAvaloniaXaml
 		{
 			XamlIlContext.Context<global::Avalonia.Styling.Styles> context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[1]
 			{
-				ScrollViewerClassesResources.Singleton
+				NamespaceInfoProvider.Singleton
 			}, "avares://Material.Styles/Resources/Compatibility/ScrollViewerClasses.axaml");
 			context.RootObject = styles;
 			context.IntermediateRoot = styles;

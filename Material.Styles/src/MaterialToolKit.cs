@@ -33,7 +33,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static unsafe void PopulateMaterialToolKit(IServiceProvider? serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { RootServiceProvider.Singleton }, "avares://Material.Styles/MaterialToolKit.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/MaterialToolKit.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

@@ -46,7 +46,7 @@ namespace CompiledAvaloniaXaml
 
             var context = new XamlIlContext.Context<Styles>(
                 serviceProvider,
-                new object[] { ServiceProviderSingleton.Singleton },
+                new object[] { NamespaceInfoProvider.Singleton },
                 "avares://Material.Styles/Resources/Compatibility/TextBlockClasses.axaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;

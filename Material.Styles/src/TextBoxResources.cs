@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
     {
         public static unsafe void PopulateTextBoxResources(IServiceProvider? serviceProvider, ResourceDictionary dictionary)
         {
-            var context = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { RootServiceProvider.Singleton }, "avares://Material.Styles/Resources/Themes/TextBox.axaml");
+            var context = new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton }, "avares://Material.Styles/Resources/Themes/TextBox.axaml");
             context.RootObject = dictionary;
             context.IntermediateRoot = dictionary;
             context.PushParent(dictionary);

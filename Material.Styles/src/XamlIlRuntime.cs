@@ -95,14 +95,14 @@ namespace CompiledAvaloniaXaml
     public partial class ComboBoxThemes
     {
         private static XamlIlContext.Context<ResourceDictionary> CreateContext(IServiceProvider serviceProvider) =>
-            new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { ServiceProviderSingleton.Singleton },
+            new XamlIlContext.Context<ResourceDictionary>(serviceProvider, new object[] { NamespaceInfoProvider.Singleton },
                 "avares://Material.Styles/");
 
         /// <summary>
         /// The XML namespaces of the library's markup, handed to each context as its static
-        /// provider. One instance serves every file; the classes below only name it per file.
+        /// provider. One instance serves every file.
         /// </summary>
-        private class NamespaceInfoProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
+        private sealed class NamespaceInfoProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
         {
             public static readonly NamespaceInfoProvider Singleton = new NamespaceInfoProvider();
 
@@ -118,33 +118,6 @@ namespace CompiledAvaloniaXaml
                     },
                 };
         }
-
-        private sealed class RootServiceProvider : NamespaceInfoProvider { }
-        private sealed class ServiceProviderSingleton : NamespaceInfoProvider { }
-        private sealed class InvariantResourcesSingleton : NamespaceInfoProvider { }
-        private sealed class BadgeSingleton : NamespaceInfoProvider { }
-        private sealed class BadgedSingleton : NamespaceInfoProvider { }
-        private sealed class CardSingleton : NamespaceInfoProvider { }
-        private sealed class CircleClockPickerSingleton : NamespaceInfoProvider { }
-        private sealed class CircleClockPickerCellSingleton : NamespaceInfoProvider { }
-        private sealed class ClockSingleton : NamespaceInfoProvider { }
-        private sealed class ColorZoneSingleton : NamespaceInfoProvider { }
-        private sealed class ContentExpandControlSingleton : NamespaceInfoProvider { }
-        private sealed class FloatingButtonSingleton : NamespaceInfoProvider { }
-        private sealed class MaterialInternalIconSingleton : NamespaceInfoProvider { }
-        private sealed class MaterialUnderlineSingleton : NamespaceInfoProvider { }
-        private sealed class NavigationDrawerSingleton : NamespaceInfoProvider { }
-        private sealed class ScrollerSingleton : NamespaceInfoProvider { }
-        private sealed class ToggleButtonsResources : NamespaceInfoProvider { }
-        private sealed class RadioButtonsResources : NamespaceInfoProvider { }
-        private sealed class BrushesNamesResources : NamespaceInfoProvider { }
-        private sealed class ScrollViewerClassesResources : NamespaceInfoProvider { }
-        private sealed class TextBoxClassesScope : NamespaceInfoProvider { }
-        private sealed class ButtonClassesScope : NamespaceInfoProvider { }
-        private sealed class SliderClassesScope : NamespaceInfoProvider { }
-        private sealed class TabControlClassesScope : NamespaceInfoProvider { }
-        private sealed class ProgressBarClassesScope : NamespaceInfoProvider { }
-        private sealed class SeparatorClassesScope : NamespaceInfoProvider { }
     }
 
     /// <summary>
